@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using Talvolia.Belmevel.BO.Classes;
+namespace Talvolia.Belmevel.GUI.UserInterface.OrderFlow
+{
+	public class SysTrayDeliveryState : OrderFlowDeliveryState
+	{
+		public SysTrayDeliveryState():base(){}
+        //
+        // Member functions
+        //
+		public override void Activate(Controller controller)
+		{
+			// Reloads the saved order on entry so this step starts from what the previous step
+			// wrote.
+			OrderManager.Instance.LoadFromPermanentFile();
+			base.Activate(controller);
+		}
+	}
+}
