@@ -282,7 +282,7 @@ namespace Talvolia.Belmevel.Serialization {
 		/// Serializer shared by the serialization methods of this type.
 		/// </summary>
 		[NonSerialized]
-		private static XmlSerializer staticSerializer = new XmlSerializer(typeof(BinaryDataRow));
+		private static System.Xml.Serialization.XmlSerializer staticSerializer = new System.Xml.Serialization.XmlSerializer(typeof(BinaryDataRow));
 		#endregion
 
 

@@ -6,16 +6,6 @@ using Talvolia.Belmevel.Common;
 
 namespace Talvolia.Belmevel.Serialization
 {
-	public interface IColEnumerable
-	{
-		int Count
-		{
-			get;
-		}
-
-		object GetItemByIndex(int Index);
-	}
-
 	public interface IDeserialResultSet : System.Collections.IEnumerable
 	{
 		int Count
