@@ -139,6 +139,17 @@ namespace Talvolia.Belmevel.GUI.UserInterface
         }
 
         /// <summary>
+        /// The form edits a print job of the managed order, so the order must hold one.
+        /// </summary>
+        private void ValidateOrder()
+        {
+            if (OrderManager.Instance.Order == null || OrderManager.Instance.ShipmentItems.Count == 0)
+            {
+                throw new Exception("There is no print job to show.");
+            }
+        }
+
+        /// <summary>
         /// _index must refer to an existing shipment item. The title and paper size read its
         /// document, and its first content is used, so an empty content list throws.
         /// </summary>
