@@ -309,7 +309,7 @@ namespace Talvolia.Belmevel.GUI.AppUpdate
 				// Runs whether the check succeeded or failed, so the agent created in
 				// BeginCheckForUpdate is released once per check; the install and reset calls
 				// above must stay before this point.
-				if (this.agent != null)
+				if (this.agent != null && System.Runtime.InteropServices.Marshal.IsComObject(this.agent))
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.agent);
 			}
 

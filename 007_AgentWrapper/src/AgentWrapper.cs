@@ -44,6 +44,13 @@ namespace AgentWrapper
         BasketPriority = 13,
         
         Basketable = 14,
+        
+        // The names 004's Updater uses, from a later version of the agent. Not checked against the
+        // agent's type library: the content description is taken to be Description, and the
+        // operation the next index.
+        UPDATE_PROPERTY_CONTENT_DESCRIPTION = Description,
+        
+        UPDATE_PROPERTY_OPERATION = 15,
     }
     
     /// <summary>
@@ -187,6 +194,10 @@ namespace AgentWrapper
         AppMenu = 8,
         
         BeginInstall = 16,
+        
+        // The name 004's Updater uses, taken to be AppStart (AppUpdate's default); not checked
+        // against the agent's type library.
+        RUN_TYPE_NOW = AppStart,
     }
     
     /// <summary>

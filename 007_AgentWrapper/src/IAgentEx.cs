@@ -5,6 +5,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
+#if !UPDATE_AGENT_STANDIN
 /// <summary>
 /// Runtime-callable wrapper over the agent's coclass: the runtime creates the COM object from this
 /// GUID, and every extern member forwards to it through the listed interfaces, so the methods here
@@ -140,6 +141,7 @@ public class AgentClass : IAgentEx, Agent, _IUpdateEvents_Event
     [DispId(36)]
     public virtual extern void SetLauncherInterface([In, MarshalAs(UnmanagedType.Interface)] ILauncher pVal);
 }
+#endif
 
 /// <summary>
 /// Managed sink that receives _IUpdateEvents calls from the COM object and forwards each one to the
