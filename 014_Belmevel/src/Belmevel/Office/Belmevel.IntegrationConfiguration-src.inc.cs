@@ -21,12 +21,8 @@ namespace Belmevel.Office
 			xmlDoc.XmlResolver = null;
 			string xPath       = "appSettings/add[@key=\"FPKPrinter\"]";
 			
-			// The path is upper-cased so the assembly file name matches regardless of case; the
-			// resulting path is then passed to Load in upper case.
-			string configFile = Assembly.GetExecutingAssembly().Location.ToUpper();
-			string targetFile = Assembly.GetExecutingAssembly().GetName(false).Name + ".dll";
-			// Example: C:\APP\BELMEVEL.OFFICE.DLL becomes C:\APP\FPKMain.exe.CONFIG.
-			configFile = configFile.Replace(targetFile.ToUpper(), "FPKMain.exe.CONFIG");
+			// Example: C:\App\Belmevel.Office.dll gives C:\App\FPKMain.exe.config.
+			string configFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "FPKMain.exe.config");
 			xmlDoc.Load(configFile);
 
 			XmlNode Node = xmlDoc.DocumentElement.SelectSingleNode(xPath);

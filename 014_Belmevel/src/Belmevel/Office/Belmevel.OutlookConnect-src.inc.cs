@@ -125,7 +125,7 @@ namespace Belmevel.Office
 					CommandBar toolbar = commandBars[GetStandardToolbarName()];
 					try
 					{
-						CommandBarControl removeToolbarButton = toolbar.Controls["File, Print Contoso Copies"];
+						CommandBarControl removeToolbarButton = toolbar.Controls[BUTTON_CAPTION];
 						removeToolbarButton.Delete(oMissing);
 					}
 					catch (Exception e)
@@ -143,7 +143,7 @@ namespace Belmevel.Office
 					CommandBar fileMenu = commandBars[GetStandardMenuBarName()];
 					try
 					{
-						CommandBarControl removeFileMenuButton = fileMenu.Controls["File, Print Contoso Copies"];
+						CommandBarControl removeFileMenuButton = ((CommandBarPopup)fileMenu.Controls[GetFileMenuName()]).Controls[BUTTON_FILE_MENU_CAPTION];
 						removeFileMenuButton.Delete(oMissing);
 					}
 					catch (Exception e)

@@ -25,7 +25,7 @@ namespace Belmevel.Office
 			// Retrieves the name of the default printer for the local computer.
 			[DllImport ("winspool.drv", CharSet = CharSet.Auto)]
 			public static extern bool GetDefaultPrinter(
-				[MarshalAs(UnmanagedType.LPTStr)]string buffer,
+				System.Text.StringBuilder buffer,
 				ref int bufSize);
 
 			/// <summary>
@@ -55,17 +55,15 @@ namespace Belmevel.Office
 		{
 			IntegrationConfiguration integrationConfiguration = new IntegrationConfiguration();
 			this._BelmevelPrinterDriverName = integrationConfiguration.BelmevelPrinterDriverName;
-			// Buffer of 255 characters; on return bufferSize holds the name length including the
-			// terminating null.
+			// Buffer of 255 characters, filled up to the terminating null.
 			int bufferSize = 255;
 			this._DefaultPrinterName = new string('\0', bufferSize);
 			try
 			{
-				PrinterControl.Win32.GetDefaultPrinter(this._DefaultPrinterName, 
+				System.Text.StringBuilder buffer = new System.Text.StringBuilder(bufferSize);
+				PrinterControl.Win32.GetDefaultPrinter(buffer, 
 															ref bufferSize);
-				// Drops the terminating null. Example: a name of 7 characters returns 8, and
-				// Substring keeps 7.
-				this._DefaultPrinterName = this._DefaultPrinterName.Substring(0, bufferSize-1);
+				this._DefaultPrinterName = buffer.ToString();
 			}
 			catch (Exception e)
 			{

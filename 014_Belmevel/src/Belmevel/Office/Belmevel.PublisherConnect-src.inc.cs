@@ -169,7 +169,7 @@ namespace Belmevel.Office
 				try
 				{
 					toolbar = commandBars[GetStandardToolbarName()];
-					this.RemoveToolBarItem(toolbar, "File, Print Contoso Copies");
+					this.RemoveToolBarItem(toolbar, BUTTON_CAPTION);
 				}
 				catch (Exception e)
 				{
@@ -180,7 +180,7 @@ namespace Belmevel.Office
 				try
 				{
 					fileMenu = commandBars[GetStandardMenuBarName()];
-					this.RemoveMenuBarItem(fileMenu, "File, Print Contoso Copies");
+					this.RemoveMenuBarItem(fileMenu, BUTTON_FILE_MENU_CAPTION);
 				}
 				catch (Exception e)
 				{

@@ -562,11 +562,11 @@ namespace Belmevel.Office
             // reaches the host through applicationObject.
             applicationObject            = application;
             addInInstance                = addInInst;
-            // In any mode other than startup, the existing buttons and the host reference are
-            // removed straight away; OnStartupComplete then adds the buttons again.
+            // In any mode other than startup the host has already started and calls no
+            // OnStartupComplete, so the buttons are added here.
             if (connectMode != Extensibility.ext_ConnectMode.ext_cm_Startup)
             {
-                OnBeginShutdown(ref custom);
+                OnStartupComplete(ref custom);
             }
 
         }
@@ -575,9 +575,9 @@ namespace Belmevel.Office
         /// </summary>
         public void OnDisconnection(Extensibility.ext_DisconnectMode disconnectMode, ref System.Array custom)
         {
-            // On host shutdown, cleanup runs here as well, so OnBeginShutdown can run twice; the
-            // second pass finds the references already null.
-            if (disconnectMode == Extensibility.ext_DisconnectMode.ext_dm_HostShutdown)
+            // On host shutdown the host has already called OnBeginShutdown; otherwise the user
+            // unloads the add-in and the buttons are removed here.
+            if (disconnectMode != Extensibility.ext_DisconnectMode.ext_dm_HostShutdown)
             {
                 OnBeginShutdown(ref custom);
             }
