@@ -52,35 +52,45 @@ namespace Microsoft.Office.Core
 
 	public class CommandBar
 	{
-		private CommandBarControl[] _Default;
 		public readonly string Name;
 
 		public CommandBar(string name, params CommandBarControl[] controls)
 		{
 			this.Name = name;
-			this._Default = controls;
-			this.Reset();
+			this.Controls = new CommandBarControls(controls);
 		}
 
 		public CommandBarControls Controls { get; private set; }
 
 		/// <summary>
-		/// Puts the bar back to the controls it was built with.
+		/// Puts the bar and its menus back to the controls they were built with.
 		/// </summary>
 		public void Reset()
 		{
-			this.Controls = new CommandBarControls(this._Default);
+			this.Controls.Reset();
 		}
 	}
 
 	public class CommandBarControls : IEnumerable
 	{
 		internal List<CommandBarControl> _Controls = new List<CommandBarControl>();
+		private CommandBarControl[] _Default;
 
 		public CommandBarControls(params CommandBarControl[] controls)
 		{
-			foreach (CommandBarControl control in controls)
+			this._Default = controls;
+			this.Reset();
+		}
+
+		internal void Reset()
+		{
+			this._Controls.Clear();
+			foreach (CommandBarControl control in this._Default)
+			{
 				this.Insert(control, this._Controls.Count);
+				if (control is CommandBarPopup)
+					((CommandBarPopup)control).Controls.Reset();
+			}
 		}
 
 		public CommandBarControl this[object Index]
