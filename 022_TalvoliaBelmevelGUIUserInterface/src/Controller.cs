@@ -10,7 +10,6 @@ using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.Configuration;
 using Talvolia.Belmevel.Common;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.GUI.AppUpdate;
 using Talvolia.Belmevel.GUI.CommercialConfiguration;
@@ -319,18 +318,13 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 
 		public void PricerComplete(object sender, PricerAsyncCompleteEventArgs e)
 		{			
-			try
+			if (e.Exception is MinimumOrderAmountNotMet)
 			{
-				// If e.Exception != null, something bad happened
-				if (e.Exception != null)
-				{
-					MessageBoxUtility.ShowError(e.Exception.Message);
-					return;
-				}
+				MessageBoxUtility.ShowWarning(e.Exception.Message);
 			}
-			catch (MinimumOrderAmountNotMet mome)
+			else if (e.Exception != null)
 			{
-				MessageBoxUtility.ShowWarning(mome.Message);
+				MessageBoxUtility.ShowError(e.Exception.Message);
 			}
 		}
 
@@ -737,6 +731,14 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 
 		private void updater_UpdateCheckComplete(object sender, UpdateCheckCompleteEventArgs e)
 		{
+			// Raised on a worker thread; the messages belong to the active form's thread, and the
+			// updater reads e.ApplyUpdate once this returns, so the call waits for the answer.
+			Form owner = _activeState.Form;
+			if (owner != null && owner.InvokeRequired)
+			{
+				owner.Invoke(new UpdateCheckCompleteEventHandler(updater_UpdateCheckComplete), new object[] {sender, e});
+				return;
+			}
 			if (e.UpdateException == null)
 			{
 				ArrayList messages = e.Messages;
@@ -755,7 +757,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
                         MessageBoxUtility.ShowInformation(_activeState.Form, message.Message);
 					}
 				}
-				if (e.UpdateType == UpdateType.Critical)
+				if (e.UpdateType == UpdateType.CRITICAL)
 				{
 				    MessageBoxUtility.ShowInformation(_activeState.Form, Talvolia.Belmevel.GUI.Resources.MessagesText.GetText("CRIT"));
 					// A critical update is always applied and the application exits after the
@@ -765,7 +767,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					
 					return;
 				}
-				else if (e.UpdateType == UpdateType.Optional)
+				else if (e.UpdateType == UpdateType.OPTIONAL)
 				{
 					//OPTIONAL is the text Key and OPTIONALHDR is the caption key
 					DialogResult result = MessageBox.Show(_activeState.Form, Talvolia.Belmevel.GUI.Resources.MessagesText.GetText("OPTIONAL"), Talvolia.Belmevel.GUI.Resources.MessagesText.GetText("OPTIONALHDR"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -118,13 +118,12 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		//
 		private void idetect_ConnectionStateChanged(object sender, ConnStateEventArgs e)
 		{
-			// States other than Lost and Restored leave NetworkConnected as it is.
 			switch(e.State)
 			{
-				case ConnectionState.Lost:
+				case ConnectionState.Disconnected:
 					NetworkConnected = false;
 					break;
-				case ConnectionState.Restored:
+				case ConnectionState.Connected:
 					NetworkConnected = true;
 					break;
 			}

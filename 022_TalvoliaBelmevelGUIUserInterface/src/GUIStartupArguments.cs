@@ -59,6 +59,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			string tag;
 			foreach(string arg in appArgs)
 			{
+				// An argument too short to hold a tag, such as "" from a shell, is no option.
+				if (arg.Length < 2)
+				{
+					continue;
+				}
 				tag = arg.Substring(0, 2).ToUpper();
 				switch( tag ) 
 				{

@@ -5,7 +5,6 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 	using System.Windows.Forms;
 	using Talvolia.Belmevel.BO.Interfaces;
 	using Talvolia.Belmevel.GUI.Controls;
-	using ENC=Talvolia.Belmevel.BO.Interfaces.EstimatedDeliveryTypeEnum;
 
 	/// <summary>
 	/// Returns the image list index to show beside a combo item; implementations decide the default

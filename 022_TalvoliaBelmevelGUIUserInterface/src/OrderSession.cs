@@ -2,7 +2,6 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 {
 	using Talvolia.Belmevel.BO.Interfaces;
 	using Talvolia.Belmevel.BO.Classes;
-	using Talvolia.Belmevel.Common.General;
 
 	public class OrderSession
 	{

@@ -4,10 +4,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 	using System.Diagnostics;
 	using System.IO;
 	using System.Windows.Forms;
-	using ConnectDetect;
 	using Talvolia.Belmevel.BO.Classes;
 	using Talvolia.Belmevel.BO.Interfaces;
-	using Talvolia.Belmevel.Common.General;
 	using Talvolia.Belmevel.Configuration;
 	using Talvolia.Belmevel.Exceptions;
 	using Talvolia.Belmevel.GUI.CommercialConfiguration;

@@ -14,7 +14,6 @@ using Talvolia.Belmevel.BO.Classes.OptionEngine;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Resources;
 
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Configuration;
 
 using Talvolia.Belmevel.Exceptions;
@@ -1731,6 +1730,12 @@ namespace Talvolia.Belmevel.GUI.UserInterface
         /// </summary>
         private void OnPriceOrderComplete(object sender, PricerAsyncCompleteEventArgs e)
         {
+            // Raised on the pricer's thread; the status dialog belongs to this form's thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new PricerAsyncCompleteEventHandler(OnPriceOrderComplete), new object[] {sender, e});
+                return;
+            }
             if (_statusDialog==null || _statusDialog.IsDisposed)
             {
                 Trace.WriteLine("No status dialog loaded upon order pricing complete on " + this.Name + ".");

@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
 using Talvolia.Belmevel.BO.Interfaces;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.GUI.Resources;
 using Talvolia.Belmevel.Exceptions;
 using System.Media;
-using ConnectDetect;
 
 namespace Talvolia.Belmevel.GUI.UserInterface
 {
@@ -1167,7 +1165,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			// Always price against default billing info because the price can vary based upon your geographic location
 			if ( null == billingInfo || false == billingInfo.CheckIsValid(usePaymentInfo))
 			{
-				billingInfo = BillingInfo.GetPricerBillingInfo( ref hasCompleteInfo );
+				billingInfo = BillingInfo.GetPricerBillingInfo( out hasCompleteInfo );
 				if ( hasCompleteInfo )
 				{
 					Trace.WriteLine("Using billing information from previously placed order for pricing of currently incomplete order.");

@@ -48,6 +48,7 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 		private System.Windows.Forms.HelpProvider helpProvider;
 		private Pricer _pricer = new Pricer();
 		private bool repriceRequired = false;
+		private bool placeOrderAfterPrice = false;
 		private ICreditCard currentPaymentMethod = null;
 		private System.Windows.Forms.GroupBox grpTerms;
 		private System.Windows.Forms.CheckBox cbOrderConfirmation;
@@ -602,6 +603,7 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 
 		private void InitiatePriceOrder()
 		{
+			this.placeOrderAfterPrice = false;
 			try 
 			{
 				PriceOrderFinal();
@@ -719,15 +721,9 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 		/// </summary>
 		protected void PriceOrderAndSubmit()
 		{
+			// The price comes back after PriceOrderFinal returns; PriceComplete places the order.
+			this.placeOrderAfterPrice = true;
 			PriceOrderFinal();
-
-			// The order is placed here only when repriceRequired has already been cleared by the
-			// time PriceOrderFinal returns. Otherwise nothing is submitted and the flag stays set
-			// for the next Submit.
-			if (!this.repriceRequired)
-			{
-				InitiatePlaceOrder();
-			}
 		}
 
 		protected void PriceOrderFinal()
@@ -763,6 +759,12 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 
 		private void OnPriceOrderComplete(object sender, PricerAsyncCompleteEventArgs e)
 		{
+			// Raised on the pricer's thread; the status dialog belongs to this form's thread.
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new PricerAsyncCompleteEventHandler(OnPriceOrderComplete), new object[] {sender, e});
+				return;
+			}
 			if (_statusDialog == null || _statusDialog.IsDisposed)
 			{
 				Trace.WriteLine("No status dialog loaded upon order pricing complete on " + this.Name + ".");
@@ -800,6 +802,11 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 			else
 			{ // price attempted, success or failure
 				this.repriceRequired = false;				
+				if (this.placeOrderAfterPrice)
+				{
+					this.placeOrderAfterPrice = false;
+					InitiatePlaceOrder();
+				}
 			}
 		}
 

@@ -7,8 +7,6 @@ using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI.Controls;
 using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 using Talvolia.Belmevel.GUI.UserInterface.Controls;
-using Talvolia.Belmevel.GUI.UserInterface.Traits;
-using Talvolia.Belmevel.GUI.General;
 
 namespace Talvolia.Belmevel.GUI.UserInterface
 {

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ConnectDetect;
 
 using Talvolia.Belmevel.BO.Interfaces;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.Mapping;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes;
-using Talvolia.Belmevel.Common.General;
 
 namespace Talvolia.Belmevel.GUI.UserInterface.Controls
 {

@@ -9,13 +9,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls {
 	using Talvolia.Belmevel.BO.Resources;
 	using Talvolia.Belmevel.BO.Classes;
 	using Talvolia.Belmevel.Configuration;
-	using Talvolia.Belmevel.Common.General;
 	using Talvolia.Belmevel.Exceptions;
 	using Talvolia.Belmevel.GUI.Controls;
 	using Talvolia.Belmevel.GUI.CommercialConfiguration;
 	using Talvolia.Belmevel.GUI.SingleInstanceFramework;
 	using Talvolia.Belmevel.GUI.UserInterface;
-	using Talvolia.Belmevel.GUI.UserInterface.Utility;
 	
 	/// <summary>
 	/// Summary description for ctlPayment.
@@ -511,7 +509,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls {
 		private void ReconfigureForCAS() {
 			// Account payment is detected by comparing the selected item with the shared CAS card
 			// entry; with no selection the card layout is used.
-			bool bCAS = (cbPaymentMethod.SelectedItem == null ? false : cbPaymentMethod.SelectedItem.Equals(CreditCards.SharedInstance.GetByCardTypeID(CreditCardTypeID.CAS)));
+			bool bCAS = (cbPaymentMethod.SelectedItem == null ? false : cbPaymentMethod.SelectedItem.Equals(CreditCards.SharedInstance.GetByCardTypeID(0)));
 			// this code determines visibility and enablement for the combined pair of payment
 			// and billing address controls that are apt to switch between highly distinct layouts
 			// pertaining to credit card or CAS based payment.
@@ -953,11 +951,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls {
 		private void ReadDefaultBillingInfo()
 		{
 			BillingInfo objBillingInfoNew = Order.BillingInfo as BillingInfo;
-			bool fEmpty = true;
-			BillingInfo objPricerInfo = BillingInfo.GetPricerBillingInfo(ref fEmpty);
-			// Pricer defaults are copied only when found and not reported empty; a found but empty
-			// record leaves the order's values unchanged.
-			if (objPricerInfo != null && fEmpty != true)
+			bool usingPrevOrder;
+			BillingInfo objPricerInfo = BillingInfo.GetPricerBillingInfo(out usingPrevOrder);
+			// Pricer defaults are copied only when they come from a previous order; the dummy
+			// pricing data leaves the order's values unchanged.
+			if (objPricerInfo != null && usingPrevOrder)
 			{
 				objBillingInfoNew.CreditCard		= objPricerInfo.CreditCard;
 				objBillingInfoNew.CreditCardNumber	= objPricerInfo.CreditCardNumber;

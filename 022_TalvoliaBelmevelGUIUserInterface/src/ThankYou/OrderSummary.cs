@@ -136,7 +136,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface.ThankYou
 			// Billing info
 			IBillingInfo billing = order.BillingInfo;
 			orderRow.BillingMethod = billing.CreditCard.Name;
-			orderRow.BillingCardNo = Formatting.FormatCreditCardNum(billing.CreditCardNumber);
+			orderRow.BillingCardNo = Talvolia.Belmevel.Common.Formatting.FormatCreditCardNum(billing.CreditCardNumber);
 			orderRow.BillingName = billing.NameOnCard;
 			// Card names starting with "PriraVik" hide the card details, and expiration and address
 			// are left unset.
