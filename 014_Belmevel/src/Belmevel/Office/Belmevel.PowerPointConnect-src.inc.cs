@@ -40,8 +40,8 @@ namespace Belmevel.Office
 		}	//	end of GetProgID() method
 
 		/// <summary>
-		/// Sets the print-shop printer on the presentation's print options and prints; the previous
-		/// printer name is read but never put back.
+		/// Sets the print-shop printer on the presentation's print options, prints, and puts the
+		/// previous printer back.
 		/// </summary>
 		public override void DoPrintJob()
 		{
@@ -81,6 +81,12 @@ namespace Belmevel.Office
 												null,
 												activePresentation,
 												null);
+
+			printOptions.GetType().InvokeMember("ActivePrinter", 
+				BindingFlags.SetProperty, 
+				null, 
+				printOptions, 
+				new Object[] {currentPrintJobName});
 		}	//	end of DoPrintJob() method
 		
 		private void SaveWorkspace()
