@@ -45,7 +45,7 @@ namespace Talvolia.Belmevel.GUI {
 		#endregion method FormatDeliveryType
 //////////////////////////////////////////////////////////////////////
         #region method GetElement
-        public static string MultilineAddress(IContact contact, ContactField[] useFields) {
+        public static string MultilineAddress(IContact contact, params ContactField[] useFields) {
             StringBuilder b = new StringBuilder();
             ArrayList fields = new ArrayList();
             foreach (ContactField outerField in useFields) fields.Add(outerField);

@@ -14,9 +14,6 @@ namespace Talvolia.Belmevel.GUI.Controls
 		private System.Windows.Forms.ImageList _imageList;
 		private int _dropDownHeight;
 
-		[System.Runtime.InteropServices.DllImport( "user32.dll", CharSet=System.Runtime.InteropServices.CharSet.Auto )]
-		private static extern bool MoveWindow( IntPtr hWnd, int X, int Y, int nWidth, int nHeight, bool bRepaint );
-
 		private const int VerticalPadding = 1;
 		private const int HorizontalPadding = 1;
 
@@ -190,12 +187,11 @@ namespace Talvolia.Belmevel.GUI.Controls
 			}
 		}
 
-		// Move the dropdown to just under the combo
+		// Size the dropdown under the combo to the measured items
 		private void ImageComboBox_DropDown( object sender, System.EventArgs e )
 		{
-			// The fourth argument is Bounds.Top plus the list height, so it depends on where the
-			// combo sits on its parent.
-			MoveWindow( this.Handle, Bounds.Left, Bounds.Top, Bounds.Width, Bounds.Top + _dropDownHeight, false );
+			// No item measured yet leaves a height of 0, which DropDownHeight does not take.
+			this.DropDownHeight = Math.Max( 1, _dropDownHeight );
 		}
 	}
 

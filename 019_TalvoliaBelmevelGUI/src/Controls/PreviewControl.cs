@@ -426,15 +426,13 @@ namespace Talvolia.Belmevel.GUI.Controls
 					return;
 				}
 				
-				// The wait cursor is set before the IsActive check, so when inactive this setter
-				// returns with the wait cursor still on the parent. Parent must be non-null here
-				// or this line throws.
-				this.Parent.Cursor = Cursors.WaitCursor;
-				
 				if (!_isActive)
 				{
 					return;
 				}
+
+				// Parent must be non-null here or this line throws.
+				this.Parent.Cursor = Cursors.WaitCursor;
 
 				// The upper bound is PageCount + 1 when there is a back cover, so the back cover
 				// is shown as the page after the last content page; example: 12 pages with a back

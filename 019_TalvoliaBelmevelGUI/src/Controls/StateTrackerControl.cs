@@ -21,8 +21,6 @@ namespace Talvolia.Belmevel.GUI.Controls
 		public const int WM_USER_DIRTYSTATE = (int) 0x401;  // Random User message
 		StateChangedDelegate d;
 		private bool _isDirty;
-		[DllImport("user32.dll", EntryPoint = "PostMessage" , SetLastError=true)]
-		private static extern bool PostMessage(System.IntPtr hWnd, uint msg, System.IntPtr wParam, System.IntPtr lParam);
 		#endregion
 
 		public event StateChangedDelegate StateChanged
@@ -132,27 +130,20 @@ namespace Talvolia.Belmevel.GUI.Controls
 					// Posted rather than raised directly, so StateChanged handlers run later from
 					// the message loop. Every set to true posts again, even if already dirty.
 					// Reading Handle creates the window handle if it does not exist yet.
-					PostMessage(this.Handle, WM_USER_DIRTYSTATE, IntPtr.Zero, IntPtr.Zero);
+					IntPtr handle = this.Handle;
+					BeginInvoke(new StateChangedDelegate(OnDirtyState));
 				}
 			}
 		} // end IsDirty
 		#endregion
 
-		protected override void WndProc(ref System.Windows.Forms.Message m)
+		private void OnDirtyState()
 		{
-			switch( m.Msg)
+			// The flag is read again because it may have been cleared after the call was
+			// posted, and then no event is raised.
+			if( this._isDirty && d != null)
 			{
-				case WM_USER_DIRTYSTATE:
-					// The flag is read again because it may have been cleared after the message
-					// was posted, and then no event is raised.
-					if( this._isDirty && d != null)
-					{
-						d();
-					}
-					break;
-				default:
-					base.WndProc(ref m);
-					break;
+				d();
 			}
 		}
 	} // end StateTracker

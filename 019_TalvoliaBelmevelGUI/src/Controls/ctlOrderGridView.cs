@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Xceed.Grid;
-using Xceed.Grid.Editors;
 
 using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.BO.Interfaces;
@@ -246,6 +245,16 @@ namespace Talvolia.Belmevel.GUI.Controls
 					break;
 			}
 		}
+
+		public void SetViewType(OrderGridViewType type) 
+		{
+			SetViewType((int)type);
+		}
+
+		public void SetViewType(CtlOrderGridViewType type) 
+		{
+			SetViewType((int)type);
+		}
 #endregion
 
 #region Private Members
@@ -422,9 +431,9 @@ namespace Talvolia.Belmevel.GUI.Controls
 			// from collapsedShipmentItems.
 			DataCell dc = (DataCell)sender;
 			DataRow dr = (DataRow)dc.ParentRow;
-			DetailGrid dg = (DetailGrid)((GridElement)dc).ParentGrid;
+			DetailGrid dg = dr.DetailGrids[0];
 			int index = dr.Index;
-			int count = dg.DataRows.Count;
+			int count = mainGrid.DataRows.Count;
 
 			//
 			// Raise the event
@@ -437,7 +446,7 @@ namespace Talvolia.Belmevel.GUI.Controls
 			//
 			// Remove from collapasedShipmentItems if row is removed
 			//
-			if (dg.DataRows.Count < count && collapsedShipmentItems.Contains(dg.Tag)) 
+			if (mainGrid.DataRows.Count < count && collapsedShipmentItems.Contains(dg.Tag)) 
 			{
 				collapsedShipmentItems.Remove(dg.Tag);
 			}
@@ -650,7 +659,7 @@ namespace Talvolia.Belmevel.GUI.Controls
 					dg.Tag = shipmentItem;
 					// Collapsed is set before the handler is attached, so restoring the state here
 					// does not raise detail-grid_CollapsedChanged.
-					dg.Collapsed = !collapsedShipmentItems.Contains(shipmentItem);
+					dg.Collapsed = collapsedShipmentItems.Contains(shipmentItem);
 					dg.CollapsedChanged += new EventHandler(detailGrid_CollapsedChanged);
 
 					//
@@ -700,7 +709,7 @@ namespace Talvolia.Belmevel.GUI.Controls
 					PrintJobInfo pji5 = new PrintJobInfo();
 
 					image = null;
-					OptionEngine.PaperColor paperColor = content.DocumentPaper.PaperColor as OptionEngine.PaperColor;
+					Talvolia.Belmevel.BO.Classes.OptionEngine.PaperColor paperColor = content.DocumentPaper.PaperColor as Talvolia.Belmevel.BO.Classes.OptionEngine.PaperColor;
 					// An ID that is not in the map gives a null file name.
 					string imageFilename = m_paperColorImageMap[paperColor.PaperColorID] as string;
 					image = Images.GetPaperColorImage(imageFilename) as Bitmap;
@@ -953,5 +962,25 @@ namespace Talvolia.Belmevel.GUI.Controls
 			}
 		}
 #endregion
+	}
+
+	/// <summary>
+	/// The view types of SetViewType by name, as the queue (InProcessQueue) and the thank-you page
+	/// (OrderConfirm) pass them.
+	/// </summary>
+	public enum OrderGridViewType
+	{
+		EstimatedPrice = ctlOrderGridView.ESTIMATED_PRICE_VIEW,
+		FinalPrice = ctlOrderGridView.FINAL_PRICE_VIEW,
+		InProcessQueue = ctlOrderGridView.SYSTRAY_VIEW,
+		OrderConfirm = ctlOrderGridView.THANK_YOU_VIEW
+	}
+
+	public enum CtlOrderGridViewType
+	{
+		EstimatedPrice = ctlOrderGridView.ESTIMATED_PRICE_VIEW,
+		FinalPrice = ctlOrderGridView.FINAL_PRICE_VIEW,
+		InProcessQueue = ctlOrderGridView.SYSTRAY_VIEW,
+		OrderConfirm = ctlOrderGridView.THANK_YOU_VIEW
 	}
 }

@@ -13,12 +13,13 @@ namespace Talvolia.Belmevel.GUI.Resources {
 		/// Returns a language specific value for the key argument passed.
 		/// </summary> 
 		public static string GetText(string key){
-			// Stays empty when the lookup throws, so callers get an empty string rather than an
-			// exception; a missing key gives whatever GetString returns.
+			// Stays empty when the lookup throws or the key is missing, so callers get an empty
+			// string rather than an exception or null.
 			string returnVal="";
 			try{
 				ResourceManager manager = new ResourceManager(typeof(MessagesText));
-				returnVal = manager.GetString(key);
+				string text = manager.GetString(key);
+				if (text != null) returnVal = text;
 			}
         	catch(Exception exp) {
             	ExceptionManager exp_mgr = new ExceptionManager();
