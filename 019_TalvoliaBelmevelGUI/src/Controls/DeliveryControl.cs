@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Resources;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Configuration;
 
 using mdobler.XPCommonControls;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Xceed.Grid;
 
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Resources;
