@@ -227,7 +227,7 @@ namespace Talvolia.Belmevel.BO.Classes
 			{
 				if (!this.IsPaperSizeUniform)
 				{
-					return PaperSizeEnum.None;
+					return PaperSizeEnum.Unspecified;
 				}
 				else return ((IContent)((IList)this.Content)[0]).ContentSize;
 			}
@@ -287,7 +287,7 @@ namespace Talvolia.Belmevel.BO.Classes
 
 			// Covers are looked up only for a single paper size. Mixed or empty content gives
 			// null.
-			if (size == PaperSizeEnum.None)
+			if (size == PaperSizeEnum.Unspecified)
 				return null;
 
 			switch (coverSide)

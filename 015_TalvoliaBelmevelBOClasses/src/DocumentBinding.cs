@@ -3,7 +3,6 @@ using System.Drawing;
 
 using Talvolia.Belmevel.Serialization;
 
-using Talvolia.Belmevel.Common.General.Logging;
 using Talvolia.Belmevel.BO.Interfaces;
 
 namespace Talvolia.Belmevel.BO.Classes 

@@ -2,7 +2,6 @@ using System;
 
 using Talvolia.Belmevel.Serialization;
 
-using Talvolia.Belmevel.Common.General.Logging;
 using Talvolia.Belmevel.BO.Interfaces;
 
 namespace Talvolia.Belmevel.BO.Classes

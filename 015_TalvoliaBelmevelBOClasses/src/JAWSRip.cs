@@ -18,20 +18,12 @@ namespace Talvolia.Belmevel.BO.Classes
         private const string LANDSCAPE = "LANDSCAPE";
 
 		private static JAWSRip _jawsRip = null;
-		private static JAWSCOMWrapper.CJawsWrapperClass _jawswrapper = null;
+		private static JAWSCOMWrapper.JawsRenderer _jawswrapper = null;
 		/// <summary>
 		/// This path is shared by all callers, so it always names the file that the single wrapper
 		/// has open.
 		/// </summary>
 		private static string _currentlyOpenFile = "";
-        /// <summary>
-        /// Releases a GDI object such as a bitmap handle
-        /// </summary>
-        /// <param name="hObject">GDI object to delete</param>
-        /// <returns>Returns nonzero on success, 0 otherwise</returns>
-		[DllImport("gdi32")]
-		private static extern int DeleteObject(int hObject);
-
 		// Returns BOOL indicating if render OutputColor is ON.
 		public bool OutputColor()
 		{
@@ -41,7 +33,7 @@ namespace Talvolia.Belmevel.BO.Classes
 		{
 			if(_jawswrapper == null)
 			{
-				_jawswrapper = new JAWSCOMWrapper.CJawsWrapperClass();
+				_jawswrapper = new JAWSCOMWrapper.JawsRenderer();
 			}
 		}
 
@@ -115,11 +107,8 @@ namespace Talvolia.Belmevel.BO.Classes
 			IRipResult ret = null;
 			try
 			{
-				int hbitmap = _jawswrapper.RipPageHBMP(pageNum, 100);
 				ret = new RipResult();
-				ret.Image = Image.FromHbitmap(new IntPtr(hbitmap));
-				// Important: Dispose OutputBitmp Handle since the object is self-contained
-				DeleteObject(hbitmap); 
+				ret.Image = _jawswrapper.RipPageBitmap(pageNum, 100);
 				// Set the orientation for the retrieved image
 				if(ret.Image.Width > ret.Image.Height)
 				{

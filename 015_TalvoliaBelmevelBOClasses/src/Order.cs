@@ -6,7 +6,6 @@ using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
 using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.Serialization;
-using Talvolia.Belmevel.ServiceAgents.Delivery;
 
 
 namespace Talvolia.Belmevel.BO.Classes

@@ -1,6 +1,5 @@
 using System.Collections;
 
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Serialization;
 
 using Talvolia.Belmevel.BO.Interfaces;

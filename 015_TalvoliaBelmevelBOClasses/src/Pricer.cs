@@ -5,7 +5,6 @@ using System.Xml;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes.Resources;
 using Talvolia.Belmevel.ServiceAgents;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Serialization;
 using Talvolia.Belmevel.Exceptions;
 

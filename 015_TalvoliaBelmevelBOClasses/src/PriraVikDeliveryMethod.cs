@@ -5,8 +5,6 @@ using Talvolia.Encryption;
 using Talvolia.Belmevel.Serialization;
 
 using Talvolia.Belmevel.ServiceAgents;
-using Talvolia.Belmevel.Common.General;
-using Talvolia.Belmevel.Common.General.Logging;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Resources;
 

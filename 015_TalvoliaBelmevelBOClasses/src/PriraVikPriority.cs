@@ -4,7 +4,6 @@ using System.Xml;
 
 using Talvolia.Belmevel.Serialization;
 
-using Talvolia.Belmevel.Common.General.Logging;
 
 using Talvolia.Belmevel.BO.Interfaces;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Talvolia.Belmevel.Serialization;
 using Talvolia.Belmevel.Exceptions;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.ServiceAgents;
 

@@ -64,7 +64,8 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		/// This is an alias that shares the value 1005, so converting 1005 back to a name may give
 		/// either "Default" or "Standard_PhotoLaser".
 		/// </summary>
-		Default		   = Standard_PhotoLaser
+		Default		   = Standard_PhotoLaser,
+		WHITE = Default
 	}
 
 	public enum PaperSizeEnum
@@ -72,7 +73,12 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		Unspecified = 0,
 		Size8p5x11 = 1,
 		Size8p5x14 = 2,
-		Size11x17 = 3
+		Size11x17 = 3,
+		Letter = Size8p5x11,
+		Ltr = Size8p5x11,
+		Legal = Size8p5x14,
+		Tabloid = Size11x17,
+		Ledger = Size11x17
 	}
 
 	public enum PaperTypeEnum
@@ -82,14 +88,21 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		Resume = 2,
 		Pastel = 3,
 		Cardstock = 4,
-		Default		   = Standard
+		Default		   = Standard,
+		NONE = Standard,
+		TEXT = Standard
 	}
 
 	public enum PrintSidesEnum
 	{
 		Unspecified	= 0,
 		Single		= 1,
-		Double		= 2
+		Double		= 2,
+		UseContentSettings = -1,
+		SingleSided = Single,
+		OneSided = Single,
+		DoubleSided = Double,
+		TwoSided = Double
 	}
 	#endregion
 
@@ -103,7 +116,21 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		COURIER_SHIPPING = 3,
 		PICKUP_SHIPPING  = 1,
 		LOCAL_SHIPPING   = 2,
-		UNDEFINED = 0
+		UNDEFINED = 0,
+		Bind = 4,
+		None = UNDEFINED,
+		NONE = UNDEFINED,
+		NotSpecified = UNDEFINED,
+		Unintialized = UNDEFINED,
+		Pickup = PICKUP_SHIPPING,
+		ODS = PICKUP_SHIPPING,
+		Store = PICKUP_SHIPPING,
+		PriraVik = COURIER_SHIPPING,
+		PRIRAVIK = COURIER_SHIPPING,
+		PriraVikGround = COURIER_SHIPPING,
+		PriraVikDelivery = COURIER_SHIPPING,
+		SP = COURIER_SHIPPING,
+		Ship = COURIER_SHIPPING
 	}
 	#endregion
 
@@ -113,6 +140,8 @@ namespace Talvolia.Belmevel.BO.Interfaces
     public enum QueueMessage
     {
         ShowQueue,
-        ShowInstructions
+        ShowInstructions,
+        SHOW_SYSTRAY_APPLICATION = ShowQueue,
+        SHOW_SYSTRAY_INSTRUCTIONS = ShowInstructions
     }
 }

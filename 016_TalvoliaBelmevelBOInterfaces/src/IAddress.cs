@@ -15,7 +15,11 @@ namespace Talvolia.Belmevel.BO.Interfaces
 	    /// fixed.
 	    /// </summary>
 	    HOME=1, 
-		BUSINESS=2
+		BUSINESS=2,
+		Home = HOME,
+		Residential = HOME,
+		RESIDENTIAL = HOME,
+		Business = BUSINESS
 	}
 	
 	/// <summary>

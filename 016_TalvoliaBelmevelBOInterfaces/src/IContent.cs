@@ -57,6 +57,11 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		IPrintOptionInfo GetPrintingInfo();
 
 		/// <summary>
+		/// The printing options (colour, sides, paper) of this content.
+		/// </summary>
+		IPrintOptionSet GetPrintingOptions();
+
+		/// <summary>
 		/// The number of pages in the content.
 		/// </summary>
 		int NumPages{get;set;}

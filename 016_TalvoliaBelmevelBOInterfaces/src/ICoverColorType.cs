@@ -5,7 +5,7 @@ namespace Talvolia.Belmevel.BO.Interfaces
 	/// <summary>
 	/// Summary description for ICardStockColor.
 	/// </summary>
-	public interface ICoverColorType
+	public interface ICoverColorType : IOptionsListItem
 	{
 		/// <summary>
 		/// The ID of this color.

@@ -5,7 +5,8 @@ namespace Talvolia.Belmevel.BO.Interfaces
 	/// </summary>
 	public enum JAWSOrientation
 	{
-		Potrait,Landscape
+		Potrait,Landscape,
+		LANDSCAPE = Landscape
 	}
 	/// <summary>
 	/// Options that are checked for validity.
@@ -25,7 +26,10 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		BindingType,
 		CoverType,
 		CoverColor,
-		PaperColor
+		PaperColor,
+		NotImplemented = Multiple,
+		PricingCoverType = CoverType,
+		PaperColorID = PaperColor
 	}
 	
 	/// <summary>
@@ -46,7 +50,9 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		/// One or more options combination does not produce
 		/// a valid result.
 		/// </summary>
-		OptionSetInvalid
+		OptionSetInvalid,
+		Incomplete = OptionNotSet,
+		Invalid = OptionSetInvalid
 	}
 
 	/// <summary>
@@ -72,7 +78,21 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		Velo=2,
 		Coil=3,
 		Stapling=4,
-		None=5
+		None=5,
+		ImpressaCoil=6,
+		ClearLaminate=7,
+		ColorLaminate=8,
+		Spiral=Coil,
+		Wire=Velo,
+		Resin=Stapling,
+		Staple=Stapling,
+		StapleNoCover=Stapling,
+		StapleForFee=Stapling,
+		StapleAndCovers=Stapling,
+		StapleAndNoCovers=Stapling,
+		Tape=None,
+		SpiralOnShortSide=None,
+		UNSET=None
 	}
 
 	/// <summary>
@@ -85,7 +105,12 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		/// </summary>
 		Unspecified=0,
 		BW=1,
-		Color=2
+		Color=2,
+		BlackAndWhite=BW,
+		BlackWhite=BW,
+		NoColor=BW,
+		FullColor=Color,
+		YesColor=Color
 	}
 
 	/// <summary>
@@ -110,7 +135,11 @@ namespace Talvolia.Belmevel.BO.Interfaces
 	{
 		Unspecified=0,
 		Front=1,
-		Back=2
+		Back=2,
+		None=3,
+		All=4,
+		FrontCover=Front,
+		BackCover=Back
 	}
 
 	/// <summary>
@@ -125,6 +154,14 @@ namespace Talvolia.Belmevel.BO.Interfaces
 		CardStock=1,
 		Vinyl=3,
 		Mixed=4,
-		None=5
+		None=5,
+		NoCover=None,
+		UNSET=None,
+		ThickCard_0_09=CardStock,
+		VinylCover=CardStock,
+		Heavy=Vinyl,
+		CoverType=Vinyl,
+		Plastic=Vinyl,
+		StandardCover=Vinyl
 	}
 }

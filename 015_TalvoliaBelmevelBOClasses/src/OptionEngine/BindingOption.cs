@@ -44,11 +44,11 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 		{
 			get
 			{	
-				// A missing cover type means the option has no cover, reported as NotApplicable
+				// A missing cover type means the option has no cover, reported as Unspecified
 				// rather than failing on the null column.
 				if (_stateDataRow.IsCoverTypeIDNull())
 				{
-					return CoverTypeEnum.NotApplicable;
+					return CoverTypeEnum.Unspecified;
 				}
 				else
 				{

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Talvolia.Belmevel.ServiceAgents.OptionsEngineWebService;
 using Talvolia.Belmevel.BO.Interfaces;
 
 namespace Talvolia.Belmevel.BO.Classes.OptionEngine
@@ -126,8 +125,8 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			OptionsEngineDS.BindingOptionDataTable dtBindingOption = 
 				OptionsEngine.DataTemplate.BindingOption;
 
-			// NA leaves binding type out of the filter so every type matches.
-			if (BindingSelection.BindingTypeID != BindingTypeEnum.NA)
+			// Unspecified leaves binding type out of the filter so every type matches.
+			if (BindingSelection.BindingTypeID != BindingTypeEnum.Unspecified)
 			{
 				strFilter.AppendFilter(dtBindingOption.BindingTypeIDColumn, BindingSelection.BindingTypeID);
 			}
@@ -138,7 +137,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			// and back covers.
 			CoverTypeEnum coverPrice = BindingSelection.PricingCoverTypeID;
 			
-			if (coverPrice != CoverTypeEnum.NA)
+			if (coverPrice != CoverTypeEnum.Unspecified)
 			{
 				strFilter.AppendFilter(dtBindingOption.CoverTypeIDColumn, coverPrice);
 			}

@@ -11,12 +11,12 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 	{
 		#region Private state info
 
-		private BindingTypeEnum menmBindingType = BindingTypeEnum.NA;
+		private BindingTypeEnum menmBindingType = BindingTypeEnum.Unspecified;
 
 		private CoverTypeEnum 
-			menmFrontCoverType = CoverTypeEnum.NA,
-			menmBackCoverType = CoverTypeEnum.NA,
-			menmPriceCoverType = CoverTypeEnum.NA;
+			menmFrontCoverType = CoverTypeEnum.Unspecified,
+			menmBackCoverType = CoverTypeEnum.Unspecified,
+			menmPriceCoverType = CoverTypeEnum.Unspecified;
 
 
 		private ICoverColorType 
@@ -49,8 +49,8 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 		{
 			get 
 			{ 
-				// An unset type is turned into None when read, so callers never see NA here.
-				if (menmBindingType == BindingTypeEnum.NA)
+				// An unset type is turned into None when read, so callers never see Unspecified here.
+				if (menmBindingType == BindingTypeEnum.Unspecified)
 				{
 					menmBindingType = BindingTypeEnum.None;
 				}
@@ -112,7 +112,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 					// Any cover change clears the cached pricing cover type so that
 					// PricingCoverTypeID works it out again. The front setter clears it only when
 					// the value differs; the back setter always clears it.
-					menmPriceCoverType = CoverTypeEnum.NA;
+					menmPriceCoverType = CoverTypeEnum.Unspecified;
 				}
 			}
 		}
@@ -124,7 +124,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			set
 			{
 				menmBackCoverType = value;
-				menmPriceCoverType = CoverTypeEnum.NA;
+				menmPriceCoverType = CoverTypeEnum.Unspecified;
 			}
 		}
 
@@ -134,16 +134,16 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 		{
 			get
 			{
-				// NA doubles as "not yet computed", so with no covers at all the engine is asked
+				// Unspecified doubles as "not yet computed", so with no covers at all the engine is asked
 				// again on every read.
-				if (menmPriceCoverType == CoverTypeEnum.NA)
+				if (menmPriceCoverType == CoverTypeEnum.Unspecified)
 				{
 					CoverTypeEnum liFrontCover = FrontCoverTypeID;
 					CoverTypeEnum liBackCover = BackCoverTypeID;
 					
-					if (liFrontCover == CoverTypeEnum.NA && liBackCover == CoverTypeEnum.NA)
+					if (liFrontCover == CoverTypeEnum.Unspecified && liBackCover == CoverTypeEnum.Unspecified)
 					{
-						menmPriceCoverType = CoverTypeEnum.NA;
+						menmPriceCoverType = CoverTypeEnum.Unspecified;
 					}
 					else
 					{
@@ -225,8 +225,8 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
 		public static bool CheckCoverSelected (CoverTypeEnum coverType)
 		{
-			// Both NotApplicable and NA mean no cover is chosen.
-			return ((coverType != CoverTypeEnum.NotApplicable) && (coverType != CoverTypeEnum.NA));
+			// Unspecified means no cover is chosen.
+			return ((coverType != CoverTypeEnum.Unspecified) && (coverType != CoverTypeEnum.Unspecified));
 		}
 
 

@@ -71,16 +71,16 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 				return;
 
 			// With no collation, binding type is limited to None. With collation, binding type and
-			// both cover types become NA, so none of them narrows the list of binding types.
+			// both cover types become Unspecified, so none of them narrows the list of binding types.
 			if (usageFilter.Collate == false)
 			{
 				usageFilter.BindingTypeID = BindingTypeEnum.None;
 			}
 			else
 			{
-				usageFilter.BindingTypeID = BindingTypeEnum.NA;
-				usageFilter.FrontCoverTypeID = CoverTypeEnum.NA;
-				usageFilter.BackCoverTypeID = CoverTypeEnum.NA;
+				usageFilter.BindingTypeID = BindingTypeEnum.Unspecified;
+				usageFilter.FrontCoverTypeID = CoverTypeEnum.Unspecified;
+				usageFilter.BackCoverTypeID = CoverTypeEnum.Unspecified;
 			}
 		}
 

@@ -1,7 +1,6 @@
 using System;
 
 using Talvolia.Belmevel.BO.Interfaces;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Configuration;
 
 namespace Talvolia.Belmevel.BO.Classes.OptionEngine

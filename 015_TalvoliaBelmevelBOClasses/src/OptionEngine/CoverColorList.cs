@@ -20,12 +20,12 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 	    private static Hashtable _filtersCache = new Hashtable();
 	    
 		/// <summary>
-		/// Passes the default cover type and PaperSizeEnum.None, so the list is filtered only by
+		/// Passes the default cover type and PaperSizeEnum.Unspecified, so the list is filtered only by
 		/// cover side.
 		/// </summary>
 		internal CoverColorList(
             OptionsEngineDS dstOptionSource,
-            CoverSideEnum forCoverSide) : this(dstOptionSource, default(CoverTypeEnum), PaperSizeEnum.None, forCoverSide)
+            CoverSideEnum forCoverSide) : this(dstOptionSource, default(CoverTypeEnum), PaperSizeEnum.Unspecified, forCoverSide)
 		{}
 
 		internal CoverColorList(
@@ -51,7 +51,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
                 // The cover-colour ID filter is added only when a cover type or a paper size is
                 // given.
-                if (coverTypeID != default(CoverTypeEnum) || paperSizeID != PaperSizeEnum.None)
+                if (coverTypeID != default(CoverTypeEnum) || paperSizeID != PaperSizeEnum.Unspecified)
                 {
                     string idFilter = GetCoverColorIDFilter(coverTypeID, paperSizeID);
                     filter.AppendFilter(idFilter);
@@ -81,7 +81,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
             // paper size also filters on the default cover type.
             string filterResult = _optionsDataSet.CoverCode.CoverTypeIDColumn.ColumnName + " = " +  ((int)coverTypeID).ToString() ;
 
-            if (paperSizeID != PaperSizeEnum.None)
+            if (paperSizeID != PaperSizeEnum.Unspecified)
                 filterResult += " AND " +  _optionsDataSet.CoverCode.PaperSizeIDColumn.ColumnName + " = " +  ((int)paperSizeID).ToString();
 
             DataRow[] drCoverCodes = _optionsDataSet.CoverCode.Select(filterResult);

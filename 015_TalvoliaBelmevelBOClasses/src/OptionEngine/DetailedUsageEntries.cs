@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.Common;
 
 namespace Talvolia.Belmevel.BO.Classes.OptionEngine
@@ -84,7 +85,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			FilterString filterBindingGroups=new FilterString();
 			foreach (DataRow bindingDataRow in bindingRows)
 			{
-				filterBindingGroups.AppendEqualsFilter(tblBindingOptions.BindingOptionIDColumn.ColumnName, bindingDataRow[tblBindingOptions.BindingOptionIDColumn].ToString());
+				filterBindingGroups.AppendEqualsFilter(tblBindingOptions.BindingOptionIDColumn.ColumnName, bindingDataRow[tblBindingOptions.BindingOptionIDColumn].ToString(), null);
 			}
 			// The equality terms are joined with OR, so a map row matches if it belongs to any of
 			// the chosen binding options.
@@ -100,9 +101,9 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 				foreach(DataRow rowPrinting in printingRows)
 				{
 					filterUsage=new FilterString();
-					filterUsage.AppendEqualsFilter(tblPrintingOptions.PrintOptionGroupIDColumn.ColumnName, rowPrinting[tblPrintingOptions.PrintOptionGroupIDColumn].ToString());
-					filterUsage.AppendEqualsFilter(tblBindingGroupMap.BindingOptionGroupIDColumn.ColumnName, rowBinding[tblBindingGroupMap.BindingOptionGroupIDColumn].ToString());
-					filterUsage.AppendEqualsFilter(tblUsage.IsAvailableColumn.ColumnName, "true");
+					filterUsage.AppendEqualsFilter(tblPrintingOptions.PrintOptionGroupIDColumn.ColumnName, rowPrinting[tblPrintingOptions.PrintOptionGroupIDColumn].ToString(), null);
+					filterUsage.AppendEqualsFilter(tblBindingGroupMap.BindingOptionGroupIDColumn.ColumnName, rowBinding[tblBindingGroupMap.BindingOptionGroupIDColumn].ToString(), null);
+					filterUsage.AppendEqualsFilter(tblUsage.IsAvailableColumn.ColumnName, "true", null);
 					DataRow[] rowsUsage=tblUsage.Select(filterUsage);
 					// The usage rows are used only to test that a match exists; the row written
 					// comes from the printing and binding rows.

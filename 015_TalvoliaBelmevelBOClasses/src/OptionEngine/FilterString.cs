@@ -3,11 +3,9 @@ using System.Data;
 
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
-using Talvolia.Belmevel.BO.Classes.OptionEngine.Shared;
 
 using Talvolia.Belmevel.Common;
 using Talvolia.Belmevel.Exceptions;
-using Iidx=Talvolia.Belmevel.Exceptions.ImplementationIndex;
 
 namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 {

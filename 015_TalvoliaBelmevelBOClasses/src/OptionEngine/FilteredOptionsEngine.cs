@@ -110,7 +110,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 					_frontCoverColors = new CoverColorList(
 						OptionsDataSet,
 						FilterSettings.FrontCoverTypeID,
-						PaperSizeEnum.None,
+						PaperSizeEnum.Unspecified,
 						CoverSideEnum.Front);
 				}
 
@@ -127,7 +127,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 					_backCoverColors = new CoverColorList(
 						OptionsDataSet,
 						FilterSettings.BackCoverTypeID,
-						PaperSizeEnum.None,
+						PaperSizeEnum.Unspecified,
 						CoverSideEnum.Back);
 				}
 

@@ -3,10 +3,7 @@ using System.Data;
 
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
-using Talvolia.Belmevel.BO.Classes.OptionEngine.Shared;
-using L=Talvolia.Belmevel.BO.Resources.Labels;
 
-using Iidx=Talvolia.Belmevel.Exceptions.ImplementationIndex;
 using Talvolia.Belmevel.Exceptions;
 
 namespace Talvolia.Belmevel.BO.Classes.OptionEngine
@@ -403,7 +400,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
 		public IPrintColorType GetPrintColorType(ColorPrintEnum printColorTypeID)
 		{
-			if (printColorTypeID == ColorPrintEnum.None)
+			if (printColorTypeID == ColorPrintEnum.Unspecified)
 				return null;
 			OptionsEngineDS.PrintColorTypeRow row = OptionsDataSet.PrintColorType.FindByPrintColorTypeID((int)printColorTypeID);
 			if (row != null)
@@ -527,7 +524,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
 		public IPaperType GetPaperType(PaperTypeEnum paperTypeID)
 		{
-			if (paperTypeID == PaperTypeEnum.None)
+			if (paperTypeID == PaperTypeEnum.Unspecified)
 				return null;
 
 			OptionsEngineDS.PaperTypeRow row = OptionsDataSet.PaperType.FindByPaperTypeID((int)paperTypeID);
@@ -540,7 +537,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
 		public IPaperColor GetPaperColor(PaperColorEnum paperColorID)
 		{
-			if (paperColorID == PaperColorEnum.None)
+			if (paperColorID == PaperColorEnum.Unspecified)
 				return null;
 
 			OptionsEngineDS.PaperColorRow row = OptionsDataSet.PaperColor.FindByPaperColorID((int)paperColorID);
@@ -567,7 +564,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
 		public IPaperSize GetPaperSize(PaperSizeEnum paperSizeID)
 		{
-			if (paperSizeID == PaperSizeEnum.None)
+			if (paperSizeID == PaperSizeEnum.Unspecified)
 				return null;
 
 			OptionsEngineDS.PaperSizeTypeRow row = OptionsDataSet.PaperSizeType.FindByPaperSizeID((int)paperSizeID);

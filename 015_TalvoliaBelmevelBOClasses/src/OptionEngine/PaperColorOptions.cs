@@ -51,7 +51,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			base.OnFilterSettingsCopied (objFilterSettings);
 			// Clears the colour choice in the copied filter so the list offers every colour
 			// allowed by the other selections, not just the current one.
-			objFilterSettings.PaperColorID = PaperColorEnum.Any;
+			objFilterSettings.PaperColorID = PaperColorEnum.Unspecified;
 		}
 	}
 }

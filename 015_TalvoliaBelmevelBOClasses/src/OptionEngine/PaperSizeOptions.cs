@@ -40,7 +40,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			base.OnFilterSettingsCopied (objFilterSettings);
 			// Clears the size choice in the copied filter so the list offers every size allowed by
 			// the other selections, not only the current one.
-			objFilterSettings.PaperSize = PaperSizeEnum.Any;
+			objFilterSettings.PaperSize = PaperSizeEnum.Unspecified;
 		}
 	}
 }

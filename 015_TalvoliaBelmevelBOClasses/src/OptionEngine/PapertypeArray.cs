@@ -1,7 +1,6 @@
 using System;
 using Talvolia.Belmevel.Common;
 using Talvolia.Belmevel.Exceptions;
-using Talvolia.Belmevel.I18N;
 
 using Talvolia.Belmevel.BO.Interfaces;
 
