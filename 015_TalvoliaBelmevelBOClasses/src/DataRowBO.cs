@@ -13,6 +13,7 @@ namespace Talvolia.Belmevel.BO.Classes
 	/// plus the row's first primary-key value, and the row can be saved to and restored from a
 	/// Base64 string.
 	/// </summary>
+	[XmlSerializable]
 	public abstract class DataRowBO : IXmlSerializable
 	{
 

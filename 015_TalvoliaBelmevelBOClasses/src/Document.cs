@@ -90,8 +90,7 @@ namespace Talvolia.Belmevel.BO.Classes
 
 				int sheetCount = this.GetSheetCount ();
 				
-				// Binding needs more than one sheet. The sheet count comes from the last content
-				// only.
+				// Binding needs more than one sheet, counted over all contents.
 				return sheetCount > 1 && !isDrilled;
 			}
 		}
@@ -100,16 +99,12 @@ namespace Talvolia.Belmevel.BO.Classes
 		{
 			get
 			{
-				// Created lazily. The binding event handlers are attached only here, so reach the
-				// binding through this property rather than the field.
+				// Created lazily, with its handlers (ResetListeners attaches them to a binding read back
+				// from a file), so reach the binding through this property rather than the field.
 				if (_binding == null)
 				{
 					_binding = new DocumentBinding ();
-					_binding.BackCoverChanged += new EventHandler (_binding_BackCoverChanged);
-					_binding.FrontCoverChanged += new EventHandler (_binding_FrontCoverChanged);
-					_binding.BackCoverColorChanged += new EventHandler (_binding_BackCoverColorChanged);
-					_binding.FrontCoverColorChanged += new EventHandler (_binding_FrontCoverColorChanged);
-					_binding.BindingTypeChanged += new EventHandler (_binding_BindingTypeChanged);
+					AttachBindingEvents ();
 				}
 				
 				return _binding;
@@ -129,9 +124,8 @@ namespace Talvolia.Belmevel.BO.Classes
 				
 				foreach (Content content in this.Content)
 				{
-					// Assigns rather than adds, so this returns the last content's page count, or
-					// 0 when there is no content.
-					numPages = content.NumPages;
+					// The pages of all contents, or 0 when there is no content.
+					numPages += content.NumPages;
 				}
 
 				return numPages;
@@ -371,12 +365,38 @@ namespace Talvolia.Belmevel.BO.Classes
             _contentList.Add (content);
 			// Handlers are attached after the content is added, so pricing changes from this
 			// content update the document.
+			AttachContentEvents (content);
+			
+			return content;
+		}
+
+		private void AttachBindingEvents ()
+		{
+			_binding.BackCoverChanged += new EventHandler (_binding_BackCoverChanged);
+			_binding.FrontCoverChanged += new EventHandler (_binding_FrontCoverChanged);
+			_binding.BackCoverColorChanged += new EventHandler (_binding_BackCoverColorChanged);
+			_binding.FrontCoverColorChanged += new EventHandler (_binding_FrontCoverColorChanged);
+			_binding.BindingTypeChanged += new EventHandler (_binding_BindingTypeChanged);
+		}
+
+		private void AttachContentEvents (Content content)
+		{
 			content.IsDoubleSidedChanged += new EventHandler(this.content_IsDoubleSidedChanged);
 			content.IsBlackAndWhiteChanged += new EventHandler(this.content_IsBlackAndWhiteChanged);
 			content.DocumentPaper.PaperTypeChanged += new EventHandler(this.DocumentPaper_PaperTypeChanged);
 			content.DocumentPaper.PaperColorChanged += new EventHandler(this.DocumentPaper_PaperColorChanged);
-			
-			return content;
+		}
+
+		/// <summary>
+		/// Attaches again the handlers of a document read back from a file, whose binding and
+		/// contents were restored without them.
+		/// </summary>
+		internal void ResetListeners ()
+		{
+			if (_binding != null)
+				AttachBindingEvents ();
+			foreach (Content content in _contentList)
+				AttachContentEvents (content);
 		}
 
 		public Guid DocumentID
@@ -434,11 +454,10 @@ namespace Talvolia.Belmevel.BO.Classes
 						}
 					}
 
-					// Assigned, not accumulated, so with several contents only the last priced one
-					// remains. With 10 sheets at 0.05 per sheet, the estimate is 0.50. Copies
-					// affect only the rate lookup, not this product.
-					estTotalPrice = costPerPage * sheetCount;
-					totalUndiscountedSkuPrice = undiscountedPrice * sheetCount;
+					// Each content adds its own price. With 10 sheets at 0.05 per sheet, it adds
+					// 0.50. Copies affect only the rate lookup, not this product.
+					estTotalPrice += costPerPage * sheetCount;
+					totalUndiscountedSkuPrice += undiscountedPrice * sheetCount;
 				}
 			}
 			
@@ -499,12 +518,12 @@ namespace Talvolia.Belmevel.BO.Classes
 				if (doubleSided)
 				{
 					// Rounds up for an odd page count: 7 pages double-sided gives 3 + 1 = 4
-					// sheets. Assignment keeps only the last content's count.
-					sheetCount = content.NumPages / 2 + content.NumPages % 2;
+					// sheets. The contents' sheets are added up.
+					sheetCount += content.NumPages / 2 + content.NumPages % 2;
 				}
 				else
 				{
-					sheetCount = content.NumPages;
+					sheetCount += content.NumPages;
 				}
 			}
 

@@ -24,9 +24,7 @@ namespace Talvolia.Belmevel.BO.Classes
 			if (_mruTypes == null)
 				_mruTypes = new Hashtable();
 
-			// UserBaseSavePath is joined by plain concatenation, so MRUFILENAME has to begin with
-			// a backslash.
-			_filePath = ConfigurationSettings.UserBaseSavePath + MRUFILENAME;
+			_filePath = Path.Combine(ConfigurationSettings.UserBaseSavePath, MRUFILENAME);
 		}
 
 		/// <summary>
@@ -53,7 +51,7 @@ namespace Talvolia.Belmevel.BO.Classes
 		{
 			// The path is set before the early return, so Save has a target even when nothing is
 			// loaded.
-			_filePath = ConfigurationSettings.UserBaseSavePath + MRUFILENAME;
+			_filePath = Path.Combine(ConfigurationSettings.UserBaseSavePath, MRUFILENAME);
 
 			// We only support loading from a file on private installs
 			if (!fromFile || ConfigurationSettings.IsPrivateInstall == false)
@@ -257,7 +255,7 @@ namespace Talvolia.Belmevel.BO.Classes
 		private static Hashtable _mruTypes;
 
 		private static MRUCatalog _self;
-		private const string MRUFILENAME = @"\mrus.xml";
+		private const string MRUFILENAME = "mrus.xml";
 		#endregion
 	}
 }

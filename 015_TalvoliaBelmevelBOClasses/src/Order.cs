@@ -389,6 +389,7 @@ namespace Talvolia.Belmevel.BO.Classes
 				// same shipments subscribes twice.
 				shipment.ShipmentItemAdded += new EventHandler (shipment_ShipmentItemAdded);
 				shipment.ShipmentItemRemoved +=new EventHandler (shipment_ShipmentItemRemoved);
+				((Shipment)shipment).ResetListeners ();
 			}
 
 			ReconcileDocsList();

@@ -242,8 +242,7 @@ namespace Talvolia.Belmevel.BO.Classes
             IShipmentItem shipmentItem = new ShipmentItem((Document)document);
             _shipmentItems.Add(shipmentItem);
             // Changes to an item's estimated binding or printing cost re-total the whole shipment.
-            shipmentItem.EstimatedPrintPrice.EstimatedBindingCostChanged += new EventHandler(this.EstimatedPrintPrice_EstimatedBindingCostChanged);
-            shipmentItem.EstimatedPrintPrice.EstimatedPrintingCostChanged += new EventHandler(this.EstimatedPrintPrice_EstimatedPrintingCostChanged);
+            AttachItemEvents(shipmentItem);
             // The Added event fires before RefreshPricingInfo, so handlers still see the totals
             // from before this item.
             OnChangeEvent(ShipmentItemAddedEvent);
@@ -251,6 +250,25 @@ namespace Talvolia.Belmevel.BO.Classes
             return shipmentItem;
         }
         #endregion
+
+        private void AttachItemEvents(IShipmentItem shipmentItem)
+        {
+            shipmentItem.EstimatedPrintPrice.EstimatedBindingCostChanged += new EventHandler(this.EstimatedPrintPrice_EstimatedBindingCostChanged);
+            shipmentItem.EstimatedPrintPrice.EstimatedPrintingCostChanged += new EventHandler(this.EstimatedPrintPrice_EstimatedPrintingCostChanged);
+        }
+
+        /// <summary>
+        /// Attaches again the price handlers of a shipment read back from a file, down to its
+        /// documents.
+        /// </summary>
+        internal void ResetListeners()
+        {
+            foreach (ShipmentItem shipmentItem in _shipmentItems)
+            {
+                shipmentItem.ResetListeners();
+                AttachItemEvents(shipmentItem);
+            }
+        }
 
         #region DeliveryPrice
         public IDeliveryPrice DeliveryPrice

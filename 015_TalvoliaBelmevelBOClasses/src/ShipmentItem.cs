@@ -78,6 +78,16 @@ namespace Talvolia.Belmevel.BO.Classes
         private ShipmentItem()
         {
         }
+
+        /// <summary>
+        /// Attaches again the price handlers of an item read back from a file.
+        /// </summary>
+        internal void ResetListeners()
+        {
+            _document.ResetListeners();
+            _document.EstimatedPrintPrice.EstimatedBindingCostChanged += new EventHandler(OnPriceFieldChanged);
+            _document.EstimatedPrintPrice.EstimatedPrintingCostChanged += new EventHandler(OnPriceFieldChanged);
+        }
         #endregion
         #region Public Interface
         #region ShipmentItemID
