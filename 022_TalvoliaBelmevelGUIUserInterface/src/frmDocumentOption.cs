@@ -1305,7 +1305,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
                 {
                     adjusted = true;
                     //	Change paper color
-                    selectedOptions.PaperColorID = PaperColorEnum.None;
+                    selectedOptions.PaperColorID = PaperColorEnum.Unspecified;
                     valid = selectedOptions.CheckIsValid();
                 }
                 if (!valid)
@@ -1316,11 +1316,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface
                     // is cleared so the chosen print colour survives.
                     if (_priorityControl == cbPaperType)
                     {
-                        selectedOptions.PrintColor = ColorPrintEnum.None;
+                        selectedOptions.PrintColor = ColorPrintEnum.Unspecified;
                     }
                     else
                     {
-                        selectedOptions.PaperTypeID = PaperTypeEnum.None;
+                        selectedOptions.PaperTypeID = PaperTypeEnum.Unspecified;
                     }
                     valid = selectedOptions.CheckIsValid();
                 }

@@ -1352,7 +1352,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			}
 			else
 			{
-				selectedOptions.PaperSize		= PaperSizeEnum.None;
+				selectedOptions.PaperSize		= PaperSizeEnum.Unspecified;
 			}
 			selectedOptions.PaperType		= SelectedPaperType;
 			selectedOptions.BindingType		= SelectedBindingType;
