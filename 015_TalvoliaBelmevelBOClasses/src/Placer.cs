@@ -42,7 +42,7 @@ namespace Talvolia.Belmevel.BO.Classes
 				foreach (Content content in document.Content)
 				{
 					string encryptedFile = content.EncryptedFileLocation;
-					using (Stream fileStream = File.OpenRead(encryptedFile))
+					using (Stream fileStream = System.IO.File.OpenRead(encryptedFile))
 					{
 						content.ServerPath = uploader.UploadFile(encryptedFile, fileStream);
 					}
