@@ -197,6 +197,7 @@ namespace Talvolia.Belmevel.GUI.CommercialConfiguration.Tool
       // 
       this.mnuFileExit.Index = 3;
       this.mnuFileExit.Text = "Exit";
+      this.mnuFileExit.Click += new System.EventHandler(this.mnuFileExit_Click);
       // 
       // mnuView
       // 
@@ -278,6 +279,11 @@ namespace Talvolia.Belmevel.GUI.CommercialConfiguration.Tool
     private void mnuFileSaveCustom_Click(object sender, System.EventArgs e)
     {
       Mediator.Instance.Save(this);
+    }
+
+    private void mnuFileExit_Click(object sender, System.EventArgs e)
+    {
+      this.Close();
     }
 
     private void mnuViewExpand_Click(object sender, System.EventArgs e)

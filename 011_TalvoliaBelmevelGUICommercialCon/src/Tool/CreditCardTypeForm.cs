@@ -56,7 +56,7 @@ namespace Talvolia.Belmevel.GUI.CommercialConfiguration.Tool
       this.label1.Name = "label1";
       this.label1.Size = new System.Drawing.Size(100, 14);
       this.label1.TabIndex = 0;
-      this.label1.Text = "PriraVik priority:";
+      this.label1.Text = "Credit card:";
       // 
       // cbCreditCard
       // 
@@ -100,7 +100,7 @@ namespace Talvolia.Belmevel.GUI.CommercialConfiguration.Tool
       this.Name = "CreditCardTypeForm";
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-      this.Text = "Select PriraVik Priority";
+      this.Text = "Select Credit Card";
       this.ResumeLayout(false);
     }
 		#endregion
