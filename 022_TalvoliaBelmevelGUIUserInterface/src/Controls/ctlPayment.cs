@@ -186,6 +186,16 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls {
 			configurationController.Initialize(txtBillingCity);
 			configurationController.Initialize(cbBillingState);
 			configurationController.Initialize(txtBillingZip);
+			// The Tool saves the default card number encrypted: it is decrypted into the order and
+			// shown masked, its full number held aside like a saved card's.
+			object defaultCCNo = configurationController.GetDefaultValue(txtPaymentCardNumber.ConfigurationKey);
+			if (defaultCCNo != null) {
+				((BillingInfo)Order.BillingInfo).EncryptedCCNumber = (string)defaultCCNo;
+				txtPaymentCardNumber.SetText(Order.BillingInfo.MaskedCCNumber);
+				sTempCCNumHolder = Order.BillingInfo.CreditCardNumber;
+				bIsCCNumDirty = false;
+			}
+			txtPaymentCardNumber.ReadOnly = !configurationController.IsEditable(txtPaymentCardNumber.ConfigurationKey);
 		} // SetupValues()
 
 		public void PopulateObject()
