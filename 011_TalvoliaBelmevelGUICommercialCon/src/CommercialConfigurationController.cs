@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.Configuration;
-using Talvolia.Belmevel.Common.General;
 using System.Collections;
 
 

@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.Mapping;
-using Talvolia.Belmevel.Common.General;
 
 
 namespace Talvolia.Belmevel.GUI.CommercialConfiguration.Tool
