@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using XPCommonControls;
 
 using Talvolia.Belmevel.GUI;
 using Talvolia.Belmevel.GUI.Controls;
@@ -172,7 +171,7 @@ namespace Talvolia.Belmevel.GUI
 			appDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
 			_ordersCatalog = new OrdersCatalog();
-			MRUCatalog mru = new MRUCatalog(true); //initialize
+			MRUCatalog mru = MRUCatalog.Instance; //initialize
 		}
 		#endregion
 
@@ -227,7 +226,7 @@ namespace Talvolia.Belmevel.GUI
 					timegetter.GetTimes(new SyncTimes());
 
 
-					Pricer pricer = Talvolia.Belmevel.BO.Classes.Pricer.GetInstance();
+					Pricer pricer = new Talvolia.Belmevel.BO.Classes.Pricer();
 					pricer.PriceChangesApplied += new AsyncCompleteEventHandler(getOfflinePrices_PriceChangesApplied);
 					pricer.SynchronizeOfflinePricing();
 				}
@@ -249,7 +248,7 @@ namespace Talvolia.Belmevel.GUI
 		{	// we won't cancel the splash screen closing even if there is an error
 			try
 			{  
-				MRUCatalog mru = new MRUCatalog();
+				MRUCatalog mru = MRUCatalog.Instance;
 				mru.Save();
 			}
 			catch(Exception)
@@ -364,7 +363,7 @@ namespace Talvolia.Belmevel.GUI
 					// skipped entirely.
 					if(!NetworkConnected)
 					{
-						_ordersCatalog.AddOrderToCatalog(order);
+						_ordersCatalog.SaveToPermanentFile((Order)order);
 
 						MessageBoxUtility.ShowInformation (ctrl, MessagesText.GetText ("ORDER_SAVED"));
 
@@ -388,14 +387,14 @@ namespace Talvolia.Belmevel.GUI
 		private void LaunchSysTrayApp ()
 		{
 			// The tray program is started only for a private install.
-			if(!ApplicationInstance.GetInstance ().PrivateInstall)
+			if(!ConfigurationSettings.IsPrivateInstall)
 			{
 				return;
 			}
 
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			System.IO.FileInfo asmblyDir = new System.IO.FileInfo(new Uri(GetType ().Assembly.CodeBase).LocalPath);
-			process.StartInfo.FileName = asmblyDir.Directory.FullName + @"\Talvolia.Belmevel.GUI.SysTray.exe";
+			process.StartInfo.FileName = System.IO.Path.Combine(asmblyDir.Directory.FullName, "Talvolia.Belmevel.GUI.Queue.exe");
 			process.Start();		
 		}
 		
@@ -598,7 +597,7 @@ namespace Talvolia.Belmevel.GUI
 					}
 				}
 
-				if(e.UpdateType == UpdateType.Critical)
+				if(e.UpdateType == UpdateType.CRITICAL)
 				{
 					MessageBoxUtility.ShowInformation(form, MessagesText.GetText("CRIT"));
 					// ApplyUpdate is set on the event arguments before exit, so the updater can
@@ -607,7 +606,7 @@ namespace Talvolia.Belmevel.GUI
 					Application.Exit();
 					return;
 				}
-				else if(e.UpdateType == UpdateType.Optional)
+				else if(e.UpdateType == UpdateType.OPTIONAL)
 				{
 					DialogResult response = MessageBox.Show(form, MessagesText.GetText("OPTIONAL"), MessagesText.GetText("OPTIONALHDR"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 					if(response == DialogResult.Yes)
@@ -634,7 +633,7 @@ namespace Talvolia.Belmevel.GUI
         {
         	// A private install may always create orders; otherwise a network connection is
         	// required.
-        	if(ApplicationInstance.GetInstance ().PrivateInstall)
+        	if(ConfigurationSettings.IsPrivateInstall)
 			{
 				return true;
 			}

@@ -1,9 +1,9 @@
 using System;
-using System.Collections.Specialized;
 using Talvolia.Belmevel.Net;
 using Talvolia.Belmevel.Configuration;
 using Talvolia.Belmevel.Common;
-using Talvolia.Belmevel.GUI.Formatting;
+using Talvolia.Belmevel.GUI.UserInterface.Formatting;
+using Talvolia.Belmevel.GUI.SingleInstanceFramework;
 using System.Windows.Forms;
 
 namespace Talvolia.Belmevel.GUI

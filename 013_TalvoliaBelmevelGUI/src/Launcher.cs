@@ -40,6 +40,7 @@ namespace Talvolia.Belmevel.GUI
 		{
 			// Each controller gets its own thread and its own message loop.
 			Thread t = new Thread(new ThreadStart(Launch));
+			t.SetApartmentState(ApartmentState.STA);
 			t.Start();
 		}
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics; //debug use
 
 using Talvolia.Belmevel.Common;
+using Talvolia.Belmevel.GUI.SingleInstanceFramework;
 
 namespace Talvolia.Belmevel.GUI
 {

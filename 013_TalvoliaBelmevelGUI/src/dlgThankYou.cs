@@ -100,7 +100,7 @@ namespace Talvolia.Belmevel.GUI
 			// The print path writes to and deletes this fixed file in the current working
 			// directory, so it depends on what that directory is at click time and overwrites any
 			// existing file of that name.
-			htmFileName = System.Environment.CurrentDirectory + "\\" + "ty.htm";
+			htmFileName = System.IO.Path.Combine(System.Environment.CurrentDirectory, "ty.htm");
 			_order = order; //All of order is ro
 			// The dialog shows only the first shipment, shipment item and content. An empty list
 			// throws here, and a failed "as" cast leaves a null that fails on the next line.
@@ -173,7 +173,6 @@ namespace Talvolia.Belmevel.GUI
 			
 			//delivery stuff
 			IDeliveryMethod dm = _shipment.PickupDeliveryMethod;
-			string storeAddress = dm.ProductionLocation;
 
 			//payment stuff
 			Talvolia.Belmevel.BO.Interfaces.IBillingInfo billing = _order.BillingInfo;

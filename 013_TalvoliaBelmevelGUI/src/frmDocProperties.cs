@@ -21,7 +21,7 @@ namespace Talvolia.Belmevel.GUI
 	/// <summary>
 	/// Summary description for frmDocProperties.
 	/// </summary>
-	public partial class frmDocProperties : frmOptionSelection
+	public partial class frmDocProperties : UserInterface.frmOptionSelection
 	{
 
 		#region constants
@@ -197,7 +197,7 @@ namespace Talvolia.Belmevel.GUI
 			// to be resized when this occurs
 			SystemEvents.DisplaySettingsChanged += new EventHandler(SystemEvents_DisplaySettingsChanged); 
 
-			_mruCatalog = new MRUCatalog();			
+			_mruCatalog = MRUCatalog.Instance;			
 
 			lbOfflineWarning.Text = Resources.MessagesText.GetText("OFFLINE_TEXT");
 			
@@ -437,8 +437,7 @@ namespace Talvolia.Belmevel.GUI
 			// The "(* Required)" hint is shown only after a delivery method is picked.
 			lbRequired.Visible=(SelectedShippingType!=ShippingType.None);
 
-			ApplicationInstance appInstance = ApplicationInstance.GetInstance();
-			if(appInstance.PrivateInstall)
+			if(ConfigurationSettings.IsPrivateInstall)
 			{
 				// A private install may press OK with no delivery method while offline. Online,
 				// and in any non-private install, a delivery method must be chosen first.
@@ -528,7 +527,7 @@ namespace Talvolia.Belmevel.GUI
 				if(cbBinding.SelectedItem!=null)
 					return cbBinding.SelectedItem as IBindingType;
 				else
-					return OptionsEngine.SharedInstance.GetBindingType(BindingTypeEnum.None);
+					return OptionsEngine.Instance.GetBindingType(BindingTypeEnum.None);
 			}
 			set { SetSelectedItem(cbBinding, value); }
 		}
@@ -544,7 +543,7 @@ namespace Talvolia.Belmevel.GUI
 				if(cbFrontCover.SelectedItem!=null)
 					return (ICoverType)cbFrontCover.SelectedItem;
 				else
-					return OptionsEngine.SharedInstance.GetCoverType(CoverTypeEnum.None);
+					return OptionsEngine.Instance.GetCoverType(CoverTypeEnum.None);
 			}
 			set { SetSelectedItem(cbFrontCover, value); }
 		}
@@ -560,7 +559,7 @@ namespace Talvolia.Belmevel.GUI
 				if(cbBackCover.SelectedItem!=null)
 					return (ICoverType)cbBackCover.SelectedItem;
 				else
-					return OptionsEngine.SharedInstance.GetCoverType(CoverTypeEnum.None);
+					return OptionsEngine.Instance.GetCoverType(CoverTypeEnum.None);
 			}
 			set { SetSelectedItem(cbBackCover, value); }
 		}
@@ -736,7 +735,7 @@ namespace Talvolia.Belmevel.GUI
 		{
             Locator locator = new Locator();
 
-            LocatorResult result = locator.GetLocation(this.Icon, this);
+            LocatorResult result = locator.GetLocation(this.Icon, this, Shipment.PickupDeliveryMethod.PickupDateAndTime);
 
             if ((result != null) && (result.LocatorDialogResult == DialogResult.OK))
             {
@@ -936,7 +935,7 @@ namespace Talvolia.Belmevel.GUI
 			{
 				// Only non-private installs require the network, which matches the offline
 				// allowance in EnableOKButton.
-				return !ApplicationInstance.GetInstance().PrivateInstall;				
+				return !ConfigurationSettings.IsPrivateInstall;				
 			}
 		}
 
@@ -953,6 +952,46 @@ namespace Talvolia.Belmevel.GUI
 		{
 			base.OnBeforeBindEventHandlers ();
 			this.SetBindings();
+		}
+
+		/// <summary>
+		/// Fills the lists, the delivery and pickup choices, the thumbnails, the preview and the
+		/// estimates from the order, before the handlers are bound.
+		/// </summary>
+		private void SetBindings()
+		{
+			this.SelectedNumCopies = this._shipmentItem.NumCopies;
+
+			// Each name combo gets its own copy of the list, so the two keep separate selections.
+			this.listMRUNames = new ArrayList(_mruCatalog.GetMRUList(new Contact().MRUTYPEKEY));
+			cbMRUPickupByName.DataSource = this.listMRUNames.Clone();
+			cbMRUShipToName.DataSource = this.listMRUNames.Clone();
+			cbMRULocation.DataSource = new ArrayList(_mruCatalog.GetMRUList(TalvoliaProductionLocation.MRUTYPEKEY));
+			UpdateLocationData();
+
+			ReloadComboBox(cbShipToState, States.Instance.GetStates());
+			cbPriraVikPriority.DataSource = Shipment.PriraVikDeliveryMethod.AvailablePriorityOptions;
+			cbPriraVikPriority.SelectedItem = Shipment.PriraVikDeliveryMethod.Priority;
+			FilterPriraVikPriority = Shipment.PriraVikDeliveryMethod.Priority;
+
+			cbPickupHour.DataSource = GUIFormat.CreatePickupHourList();
+			dtPickupDate.Value = FilterPickupDate;
+			cbPickupHour.SelectedItem = new HourItem(FilterPickupDate.Hour);
+			cbPickupHour.SelectedIndexChanged += new EventHandler(cbPickupHour_SelectedIndexChanged);
+			dtPickupDate.ValueChanged += new EventHandler(dtPickupDate_ValueChanged);
+
+			rbPickup.Checked = (Shipment.ShippingType == ShippingType.Pickup);
+			rbPriraVik.Checked = (Shipment.ShippingType == ShippingType.PriraVik);
+			rbDeliveryType_CheckedChanged(this, EventArgs.Empty);
+
+			pbPrintingThumbnail.Image = _content.PreviewThumbNailImage;
+			pbBindingThumbnail.Image = _document.DocumentBinding.PreviewThumbNailImage;
+			_content.PreviewThumbNailImageChanged += new EventHandler(_content_PreviewThumbNailImageChanged);
+			previewControl1.Document = _document;
+			tabControlMain.SelectedIndexChanged += new EventHandler(tabControlMain_SelectedIndexChanged);
+
+			RefreshPricingDisplay(Shipment);
+			RefreshCollationDisplay();
 		}
 
 		protected override void OnAfterBindEventHandlers()

@@ -8,7 +8,6 @@ using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Resources;
 using Talvolia.Belmevel.Common;
 using Talvolia.Belmevel.Configuration;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.GUI.Controls;
 
@@ -17,7 +16,7 @@ namespace Talvolia.Belmevel.GUI
 	/// <summary>
 	/// Order confirmation form.
 	/// </summary>
-	public partial class frmOrderConfirm : frmOptionSelection
+	public partial class frmOrderConfirm : UserInterface.frmOptionSelection
 	{
 		#region Fields
 		private dlgStatus priceStatusDialog = new dlgStatus();
@@ -96,7 +95,7 @@ namespace Talvolia.Belmevel.GUI
 				PaymentEditMode = false;
 			}
 
-			_mruCatalog = new MRUCatalog();
+			_mruCatalog = MRUCatalog.Instance;
 		}
 
 		private void ReadDefaultBillingInfo()
@@ -265,7 +264,7 @@ namespace Talvolia.Belmevel.GUI
 			Binding bindContentName = this.lbNameOfDocument.DataBindings.Add("Text", _content, "Name");
 			bindContentName.Format += new ConvertEventHandler(GUIFormat.b_FormatDeliveryType);	// automatic appliance of formatting rule
 
-			this.listMRUNames = new ArrayList(this._mruCatalog.GetMRUList(Contact.MRUTYPEKEY));
+			this.listMRUNames = new ArrayList(this._mruCatalog.GetMRUList(new Contact().MRUTYPEKEY));
 
 			this.dtPickupDate.DataBindings.Add("Value", this, "FilterPickupDate");
 			this.cbPickupHour.DataSource = GUIFormat.CreatePickupHourList();
@@ -296,7 +295,7 @@ namespace Talvolia.Belmevel.GUI
 			// A separate copy again, so the ship-to and pickup-by selections stay independent.
 			this.cbMRUShipToName.DataSource = this.listMRUNames.Clone();
 
-			ReloadComboBox(this.cbShipToState, States.SharedInstance.GetStates());
+			ReloadComboBox(this.cbShipToState, States.Instance.GetStates());
 
 			this.cbThisIsABusinessAddress.Checked = FilterIsBusinessAddress;
 
@@ -341,7 +340,7 @@ namespace Talvolia.Belmevel.GUI
 			cbExpMonth2.SelectedItem = cbExpMonth2.Items[0];
 			cbExpYear2.SelectedItem = cbExpYear2.Items[0];
 
-			this.cbBillingAddrState.DataSource = States.SharedInstance.GetStates();
+			this.cbBillingAddrState.DataSource = States.Instance.GetStates();
 
 			this.tbBillingZip.Validated += new EventHandler(this.tbNumericOnlyField_Validated);
 			
@@ -482,7 +481,7 @@ namespace Talvolia.Belmevel.GUI
 		{
 			get
 			{
-				return Shipment.PrintPrice.PrintPrice + Shipment.PrintPrice.PrintDiscount;
+				return Shipment.PrintPrice.PrintPrice + (Shipment.PrintPrice.VolumeDiscount + Shipment.PrintPrice.PromoDiscount + Shipment.PrintPrice.MPPDiscount);
 			}
 		}
 

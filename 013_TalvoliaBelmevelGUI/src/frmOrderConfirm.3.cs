@@ -5,22 +5,20 @@ using System.IO;
 using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Configuration;
 using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.GUI.Controls;
 using Talvolia.Belmevel.GUI.Resources;
 using Talvolia.Belmevel.Mapping;
-using XPCommonControls;
 
 namespace Talvolia.Belmevel.GUI
 {
-	public partial class frmOrderConfirm : Talvolia.Belmevel.GUI.frmOptionSelection
+	public partial class frmOrderConfirm : Talvolia.Belmevel.GUI.UserInterface.frmOptionSelection
 	{
 		private void btnFindATalvolia_Click(object sender, System.EventArgs e)
 		{
 			Locator loc = new Locator();
-			LocatorResult result = loc.GetLocation(this.Icon, this);
+			LocatorResult result = loc.GetLocation(this.Icon, this, this.FilterPickupDate);
 			if (null != result && result.LocatorDialogResult == DialogResult.OK)
 			{
 				_mruCatalog.Add( (result.TalvoliaProductionLocation) as MRUBase );
@@ -168,8 +166,8 @@ namespace Talvolia.Belmevel.GUI
 					// Update Price Data
 					lbCostOrderValue.Text = this.FormatPrice(Shipment.PrintPrice.PrintPrice);
 					lbCostShippingValue.Text = this.FormatPrice(Shipment.DeliveryPrice.DeliveryPrice);
-					lbCostTaxValue.Text = this.FormatPrice(base.FilterCalcTax);
-					labelTotalValue.Text = this.FormatPrice(base.FilterTotalValue);
+					lbCostTaxValue.Text = this.FormatPrice(this.FilterCalcTax);
+					labelTotalValue.Text = this.FormatPrice(this.FilterTotalValue);
 				}
 				else
 				{
@@ -365,7 +363,7 @@ namespace Talvolia.Belmevel.GUI
 			{
 				// Save Billing Info for next session
 				if( this.Order.BillingInfo.CheckIsValid() )
-					this.Order.BillingInfo.SaveAsDefault();
+					this.Order.BillingInfo.WriteToCache();
 				else
 					System.Diagnostics.Trace.WriteLine("Billing information invalid after order placed.");
 			}
@@ -374,13 +372,13 @@ namespace Talvolia.Belmevel.GUI
 				Common.Diagnostics.LogException(ex, "Persisting Default Billing Info");
 			}
 			
-			if( OrderCompleteHandler != null )
-				OrderCompleteHandler( this, System.EventArgs.Empty );
+			if( OrderPlaced != null )
+				OrderPlaced( this, System.EventArgs.Empty );
 		}
 
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			Help.ShowHelp( this, this.helpProvider.HelpNamespace, HelpNavigator.Topic, this.OrderConfirmHelpURL);	
+			Help.ShowHelp( this, this.helpProvider.HelpNamespace, HelpNavigator.Topic, OrderConfirmHelpURL);	
 		}
 
 		public IPriorityType FilterPriraVikPriority
@@ -474,9 +472,9 @@ namespace Talvolia.Belmevel.GUI
 			get
 			{
 				ColorPrintEnum retColor;
-				// Index 0 of the colour list must be black and white; every other index counts as
-				// colour.
-				if( 0 == cbPrintOptionsColor.SelectedIndex )
+				// Index 1 of the colour list is black and white (the designer adds "Color" first);
+				// every other index counts as colour.
+				if( 1 == cbPrintOptionsColor.SelectedIndex )
 					retColor = ColorPrintEnum.BlackWhite;
 				else
 					retColor = ColorPrintEnum.Color;
@@ -486,9 +484,9 @@ namespace Talvolia.Belmevel.GUI
 			set
 			{
 				if( ColorPrintEnum.BlackWhite == value )
-					cbPrintOptionsColor.SelectedIndex = 0;
-				else
 					cbPrintOptionsColor.SelectedIndex = 1;
+				else
+					cbPrintOptionsColor.SelectedIndex = 0;
 				
 				lbPrintingOptionsColorValue.Text = cbPrintOptionsColor.SelectedItem.ToString();
 			}
@@ -499,9 +497,9 @@ namespace Talvolia.Belmevel.GUI
 			get
 			{
 				PrintSidesEnum retSide;
-				// Index 0 of the sides list must be Double, which is the reverse of the setter's
-				// text lookup; the items must be the strings "Double" and "Single".
-				if( 0 == cbSides.SelectedIndex )
+				// The items are the strings "Double" and "Single"; "Double" is left out for a
+				// one-page document.
+				if( "Double".Equals(cbSides.SelectedItem) )
 					retSide = PrintSidesEnum.Double;
 				else
 					retSide = PrintSidesEnum.Single;
@@ -665,8 +663,8 @@ namespace Talvolia.Belmevel.GUI
 		{
 			// Subscribers are told the order is confirmed before placement begins, and are still
 			// told when PlaceOrder then throws.
-			if( null != OrderConfirmedHandler )
-				OrderConfirmedHandler( this, System.EventArgs.Empty );
+			if( null != PlaceOrderPressed )
+				PlaceOrderPressed( this, System.EventArgs.Empty );
 
 			try
 			{

@@ -6,11 +6,11 @@ using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI;
 using Talvolia.Belmevel.GUI.Resources;
-using Talvolia.Belmevel.GUI.Formatting;
+using Talvolia.Belmevel.GUI.UserInterface.Formatting;
 using Talvolia.Belmevel.GUI.Controls;
 
 namespace Talvolia.Belmevel.GUI {
-	public partial class frmOrderConfirm : Talvolia.Belmevel.GUI.frmOptionSelection {
+	public partial class frmOrderConfirm : Talvolia.Belmevel.GUI.UserInterface.frmOptionSelection {
 
         #region Private Methods
         /// <summary>

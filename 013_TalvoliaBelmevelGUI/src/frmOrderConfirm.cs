@@ -5,14 +5,13 @@ using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI.Controls;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.GUI.AppUpdate;
 
 
 
 namespace Talvolia.Belmevel.GUI
 {
-    public partial class frmOrderConfirm : Talvolia.Belmevel.GUI.frmOptionSelection
+    public partial class frmOrderConfirm : Talvolia.Belmevel.GUI.UserInterface.frmOptionSelection
     {
 
         /// <summary>

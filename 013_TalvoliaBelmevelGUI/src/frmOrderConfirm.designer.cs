@@ -4,7 +4,7 @@ using Talvolia.Belmevel.GUI.Controls;
 
 namespace Talvolia.Belmevel.GUI
 {
-	partial class frmOrderConfirm : frmOptionSelection
+	partial class frmOrderConfirm : UserInterface.frmOptionSelection
 	{
 		private void InitializeComponent()
 		{

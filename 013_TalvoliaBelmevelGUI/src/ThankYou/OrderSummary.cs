@@ -46,8 +46,8 @@ namespace Talvolia.Belmevel.GUI.ThankYou
 
 					ds.Content.AddContentRow(contentRow);
 
-					contentRow.PrintColor = OptionsEngine.SharedInstance.GetPrintColorText(content.IsBlackAndWhite);
-					contentRow.PrintSides = OptionsEngine.SharedInstance.GetPrintSidesText(content.IsDoubleSided);
+					contentRow.PrintColor = OptionsEngine.Instance.GetPrintColorText(content.IsBlackAndWhite);
+					contentRow.PrintSides = OptionsEngine.Instance.GetPrintSidesText(content.IsDoubleSided);
 					contentRow.PaperType = content.DocumentPaper.PaperType.Name;
 				}
 				
@@ -60,7 +60,7 @@ namespace Talvolia.Belmevel.GUI.ThankYou
 			}
 			orderRow.CCType = order.BillingInfo.CreditCard.Name;
 			orderRow.CCName = order.BillingInfo.NameOnCard;
-			orderRow.CCNumber = Formatting.FormatCreditCardNum(order.BillingInfo.CreditCardNumber);
+			orderRow.CCNumber = Talvolia.Belmevel.Common.Formatting.FormatCreditCardNum(order.BillingInfo.CreditCardNumber);
 			orderRow.CCExp = order.BillingInfo.CCExpiration.Month.ToString("00") + "/" +
 				order.BillingInfo.CCExpiration.Year;
 
@@ -168,7 +168,7 @@ namespace Talvolia.Belmevel.GUI.ThankYou
 
 				//populate pricing
 				orderRow.PriceOrder = GUIFormat.FormatPrice(shipment.PrintPrice.PrintPrice);
-				orderRow.PriceDiscount = GUIFormat.FormatPrice(shipment.PrintPrice.PrintDiscount);
+				orderRow.PriceDiscount = GUIFormat.FormatPrice(shipment.PrintPrice.VolumeDiscount + shipment.PrintPrice.PromoDiscount + shipment.PrintPrice.MPPDiscount);
 				orderRow.PriceSubtotal = GUIFormat.FormatPrice(shipment.PrintPrice.PrintSubtotal);
 				orderRow.PriceShipping =  GUIFormat.FormatPrice(shipment.DeliveryPrice.DeliveryPrice);
 				orderRow.PriceTax = GUIFormat.FormatPrice(shipment.TotalTax);
