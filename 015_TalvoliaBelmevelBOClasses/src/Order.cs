@@ -6,7 +6,6 @@ using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
 using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.Serialization;
-using Talvolia.Belmevel.ServiceAgents.Delivery;
 
 
 namespace Talvolia.Belmevel.BO.Classes
@@ -390,6 +389,7 @@ namespace Talvolia.Belmevel.BO.Classes
 				// same shipments subscribes twice.
 				shipment.ShipmentItemAdded += new EventHandler (shipment_ShipmentItemAdded);
 				shipment.ShipmentItemRemoved +=new EventHandler (shipment_ShipmentItemRemoved);
+				((Shipment)shipment).ResetListeners ();
 			}
 
 			ReconcileDocsList();
