@@ -975,8 +975,12 @@ namespace Talvolia.Belmevel.GUI
 			FilterPriraVikPriority = Shipment.PriraVikDeliveryMethod.Priority;
 
 			cbPickupHour.DataSource = GUIFormat.CreatePickupHourList();
-			dtPickupDate.Value = FilterPickupDate;
-			cbPickupHour.SelectedItem = new HourItem(FilterPickupDate.Hour);
+			// A new order has no pickup time yet; the picker then starts on today.
+			if (FilterPickupDate != DateTime.MinValue)
+			{
+				dtPickupDate.Value = FilterPickupDate;
+				cbPickupHour.SelectedItem = new HourItem(FilterPickupDate.Hour);
+			}
 			cbPickupHour.SelectedIndexChanged += new EventHandler(cbPickupHour_SelectedIndexChanged);
 			dtPickupDate.ValueChanged += new EventHandler(dtPickupDate_ValueChanged);
 

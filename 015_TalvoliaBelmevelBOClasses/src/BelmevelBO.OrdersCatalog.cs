@@ -17,7 +17,7 @@ namespace Talvolia.Belmevel.BO.Classes
 	/// Maintains an internal catalog of  <see cref="Order"/>  objects and handles order-related file I/O for persistence, retrieval based on a passed
 	/// orderID, order-processing queuing, etc.
 	/// </summary>
-	internal
+	public
 	class OrdersCatalog
 		: BaseCollection,
 		IDisposable

@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
 using Talvolia.Belmevel.BO.Interfaces;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.GUI.Resources;
 using Talvolia.Belmevel.Exceptions;
 using System.Media;
-using ConnectDetect;
 
 namespace Talvolia.Belmevel.GUI.UserInterface
 {
@@ -37,7 +35,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			);
 
 			// Network events
-			GUIConnection.Instance.NetworkConnectedChanged += new EventHandler( OnNetConnStatusChanged );
+			GUIConnection.SharedInstance.NetworkConnectedChanged += new EventHandler( OnNetConnStatusChanged );
 		}
 
 		public frmOptionSelection( IOrder order ) : this()
@@ -768,7 +766,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		{
 			get
 			{
-				return( GUIConnection.Instance.NetworkConnected );
+				return( GUIConnection.SharedInstance.NetworkConnected );
 			}
 		}
 
@@ -789,7 +787,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 
 		internal virtual void ProcessNetConnStatus()
 		{
-			bool isConnected = GUIConnection.Instance.NetworkConnected;
+			bool isConnected = GUIConnection.SharedInstance.NetworkConnected;
 			OnNetConnStatusChanged( isConnected );
 		}
 
@@ -1167,7 +1165,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			// Always price against default billing info because the price can vary based upon your geographic location
 			if ( null == billingInfo || false == billingInfo.CheckIsValid(usePaymentInfo))
 			{
-				billingInfo = BillingInfo.GetPricerBillingInfo( ref hasCompleteInfo );
+				billingInfo = BillingInfo.GetPricerBillingInfo( out hasCompleteInfo );
 				if ( hasCompleteInfo )
 				{
 					Trace.WriteLine("Using billing information from previously placed order for pricing of currently incomplete order.");
@@ -1206,9 +1204,6 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					throw( new Exception(errorMessage, ex ));
 				}
 			}
-
-			// Синхронизация времени клиента с временем сервера
-			Controller.Instance.ApplyTimeSynchronization(Order);
 
 			CancelObject cancelObj = new CancelObject();
 			// Pricing starts before the status dialog is shown. The dialog shares cancelObj with
@@ -1354,7 +1349,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			}
 			else
 			{
-				selectedOptions.PaperSize		= PaperSizeEnum.None;
+				selectedOptions.PaperSize		= PaperSizeEnum.Unspecified;
 			}
 			selectedOptions.PaperType		= SelectedPaperType;
 			selectedOptions.BindingType		= SelectedBindingType;
