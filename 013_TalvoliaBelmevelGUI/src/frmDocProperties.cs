@@ -975,12 +975,14 @@ namespace Talvolia.Belmevel.GUI
 			FilterPriraVikPriority = Shipment.PriraVikDeliveryMethod.Priority;
 
 			cbPickupHour.DataSource = GUIFormat.CreatePickupHourList();
-			// A new order has no pickup time yet; the picker then starts on today.
+			// A new order has no pickup time yet: it takes the day and hour the lists start on.
 			if (FilterPickupDate != DateTime.MinValue)
 			{
 				dtPickupDate.Value = FilterPickupDate;
 				cbPickupHour.SelectedItem = new HourItem(FilterPickupDate.Hour);
 			}
+			else
+				UpdatePickupDate();
 			cbPickupHour.SelectedIndexChanged += new EventHandler(cbPickupHour_SelectedIndexChanged);
 			dtPickupDate.ValueChanged += new EventHandler(dtPickupDate_ValueChanged);
 
