@@ -35,7 +35,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			);
 
 			// Network events
-			GUIConnection.Instance.NetworkConnectedChanged += new EventHandler( OnNetConnStatusChanged );
+			GUIConnection.SharedInstance.NetworkConnectedChanged += new EventHandler( OnNetConnStatusChanged );
 		}
 
 		public frmOptionSelection( IOrder order ) : this()
@@ -766,7 +766,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		{
 			get
 			{
-				return( GUIConnection.Instance.NetworkConnected );
+				return( GUIConnection.SharedInstance.NetworkConnected );
 			}
 		}
 
@@ -787,7 +787,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 
 		internal virtual void ProcessNetConnStatus()
 		{
-			bool isConnected = GUIConnection.Instance.NetworkConnected;
+			bool isConnected = GUIConnection.SharedInstance.NetworkConnected;
 			OnNetConnStatusChanged( isConnected );
 		}
 
@@ -1204,9 +1204,6 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					throw( new Exception(errorMessage, ex ));
 				}
 			}
-
-			// Синхронизация времени клиента с временем сервера
-			Controller.Instance.ApplyTimeSynchronization(Order);
 
 			CancelObject cancelObj = new CancelObject();
 			// Pricing starts before the status dialog is shown. The dialog shares cancelObj with
