@@ -4,12 +4,14 @@ using System.IO;
 using System.Drawing;
 using System.Diagnostics;
 using System.Collections;
+using System.Threading;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI.Controls;
+using Talvolia.Belmevel.GUI.Resources;
 using Talvolia.Belmevel.Configuration;
 
 using Talvolia.Belmevel.Net;
@@ -43,8 +45,8 @@ namespace Talvolia.Belmevel.GUI.Queue
 		static readonly uint SWP_NOSIZE = 0x01;
 		static readonly uint SWP_NOMOVE = 0x02;
 
-		public static readonly int WM_USER_SHOWQUEUE = RegisterWindowMessage("RALRITRO-FPK-SHOW_QUEUE");
-		public static readonly int WM_USER_ADDANOTHERPRINTJOB = RegisterWindowMessage("RALRITRO-FPK-ADD_ANOTHER_PRINTJOB");
+		public static readonly int WM_USER_SHOWQUEUE = RegisterWindowMessage(QueueMessage.ShowQueue.ToString());
+		public static readonly int WM_USER_ADDANOTHERPRINTJOB = RegisterWindowMessage(QueueMessage.ShowInstructions.ToString());
 		public static readonly int WM_QUERYENDSESSION = 0x0011;
 		public static readonly int WM_ENDSESSION = 0x0016;
 
@@ -72,6 +74,7 @@ namespace Talvolia.Belmevel.GUI.Queue
         private IContainer components;
         private bool                _online = true;
         private bool                _exiting = false;
+        private SynchronizationContext _uiThread = new WindowsFormsSynchronizationContext();
 
 		/// <summary>
 		/// Only this constructor loads the order, builds the tray menu and starts the connection
@@ -82,8 +85,11 @@ namespace Talvolia.Belmevel.GUI.Queue
 			InitializeComponent();
 
             // queueXML
-            OrderManager.Instance.LoadFromPermanentFile();
-            OrderManager.Instance.Order.RefreshEstimatedPricing();
+            if (OrderManager.Instance.PersistedOrderExists)
+            {
+                OrderManager.Instance.LoadFromPermanentFile();
+                OrderManager.Instance.Order.RefreshEstimatedPricing();
+            }
 
 			OnlineStatus = MessagesText.GetText("OnlineStatus");
 			OfflineStatus = MessagesText.GetText("OfflineStatus");
@@ -293,9 +299,19 @@ namespace Talvolia.Belmevel.GUI.Queue
                 + " -p:" + index);
         }
 
+		/// <summary>
+		/// Raised on the watcher's thread, the first time right after Start, before LoadQueue has
+		/// made the window: handled on this component's thread, whose message loop runs after it.
+		/// </summary>
 		private void _connectionWatcher_ConnectionStateChanged(object sender,
 			ConnStateEventArgs e)
 		{
+			_uiThread.Post(new SendOrPostCallback(ConnectionStateChanged), e);
+		}
+
+		private void ConnectionStateChanged(object state)
+		{
+			ConnStateEventArgs e = (ConnStateEventArgs)state;
 			bool online = (e.State == ConnectionState.Connected);
 			// Only real transitions update the window and raise a balloon. Repeated reports of the
 			// same state do nothing.
@@ -358,8 +374,11 @@ namespace Talvolia.Belmevel.GUI.Queue
 		private void RefreshQueue()
 		{
             // queueXML
-            OrderManager.Instance.LoadFromPermanentFile();
-            OrderManager.Instance.Order.RefreshEstimatedPricing();
+            if (OrderManager.Instance.PersistedOrderExists)
+            {
+                OrderManager.Instance.LoadFromPermanentFile();
+                OrderManager.Instance.Order.RefreshEstimatedPricing();
+            }
 
 			_queueForm.RefreshQueue();
 

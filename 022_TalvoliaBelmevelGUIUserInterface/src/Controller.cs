@@ -60,7 +60,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		/// Must match the tray window's title exactly, because FindWindow below locates that window
 		/// by title alone.
 		/// </summary>
-		const string SYSTRAY_WINDOW_TITLE = "File, Print Northwind (SM) Print Jobs";
+		const string SYSTRAY_WINDOW_TITLE = "File, Print PriraVik Evnezo's (SM) Print Jobs";
 		const string PRODUCT_CODE = "{EBA09A1B-8D0A-4D65-BF5F-96186DAA6628}";
 		const string REMOVE_MESSAGE = "Are you sure you want to remove this print job?";
 		const string REMOVE_LAST_MESSAGE = "Are you sure you want to remove this print job and cancel the order? \nThis will close the File, Print Northwind application.";
@@ -558,7 +558,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 				{
 					// Both processes register the same message name, so they receive the same
 					// message id.
-					int _wmMessage = RegisterWindowMessage(QueueMessage.SHOW_SYSTRAY_APPLICATION.ToString());
+					int _wmMessage = RegisterWindowMessage(QueueMessage.ShowQueue.ToString());
 					PostMessage(MainWindow, (uint)_wmMessage, IntPtr.Zero, IntPtr.Zero);
 				}
 			}
@@ -583,7 +583,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					IntPtr MainWindow = FindWindow(null, SYSTRAY_WINDOW_TITLE);
 					if (MainWindow != IntPtr.Zero) 
 					{
-						int _wmMessage = RegisterWindowMessage(QueueMessage.SHOW_SYSTRAY_INSTRUCTIONS.ToString());
+						int _wmMessage = RegisterWindowMessage(QueueMessage.ShowInstructions.ToString());
 						PostMessage(MainWindow, (uint)_wmMessage, IntPtr.Zero, IntPtr.Zero);
 					}
 				}
