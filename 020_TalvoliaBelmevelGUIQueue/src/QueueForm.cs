@@ -239,7 +239,8 @@ namespace Talvolia.Belmevel.GUI.Queue
 			if (OrderManager.Instance.PersistedOrderExists &&
 				OrderManager.Instance.ShipmentItems.Count > 0)
 			{
-                _orderGrid.ReloadOrderAsync();
+                // Loaded at once (RefreshQueue runs on the UI thread), so ItemCount below counts these jobs.
+                _orderGrid.ReloadOrder();
 
                 decimal subtotal =
                     OrderManager.Instance.Shipment.EstimatedPrintPrice.EstimatedTotalCost;
