@@ -41,6 +41,7 @@ namespace Talvolia.Belmevel.Mapping
         private double panXNearbyIncrement = 0.15;
 
         private int recordStartIndex = 0;
+        private DateTime searchRequestedDate;
 
         private Talvolia.Belmevel.MappingObjects.LocationResult currentNearbyResult = null;
 
@@ -292,7 +293,7 @@ namespace Talvolia.Belmevel.Mapping
 
         /// <summary>
         /// Runs the search on a worker thread through the delegate's BeginInvoke.
-        /// FindNearbyLocationsCallback then marshals the UI update back with Invoke. The wait
+        /// FindNearbyLocationsCallback then moves to the UI thread with BeginInvoke. The wait
         /// dialog is shown after the call starts and holds the cancel flag the worker checks.
         /// </summary>
         private void FindNearbyLocations(double zoom, double panX, double panY, double radius)
@@ -302,6 +303,8 @@ namespace Talvolia.Belmevel.Mapping
             this.currentPanY = panY;
 
             CancelObject cancelObject = new CancelObject();
+            // The worker reads the date from here, not from the pickers.
+            searchRequestedDate = RequestedDate;
 
             FindNearbyLocationsDelegate del = new FindNearbyLocationsDelegate(FindNearbyLocations);
             AsyncCallback callback = new AsyncCallback(FindNearbyLocationsCallback);
@@ -327,7 +330,7 @@ namespace Talvolia.Belmevel.Mapping
 
             try
             {
-                Talvolia.Belmevel.MappingObjects.LocationResult results = agent.FindNearbyLocations(current.AddressLine1, current.City, current.State, current.PostalCode, height, width, RequestedDate, zoom, panX, panY, radius, startIndex);
+                Talvolia.Belmevel.MappingObjects.LocationResult results = agent.FindNearbyLocations(current.AddressLine1, current.City, current.State, current.PostalCode, height, width, searchRequestedDate, zoom, panX, panY, radius, startIndex);
                 currentNearbyResult = results;
                 
                 result.Result = results;
@@ -360,6 +363,7 @@ namespace Talvolia.Belmevel.Mapping
             }
 
             CancelObject cancelObject = new CancelObject();
+            searchRequestedDate = RequestedDate;
 
             GetMapDelegate del = new GetMapDelegate(GetMapCall);
             AsyncCallback callback = new AsyncCallback(GetMapCallback);
@@ -375,7 +379,7 @@ namespace Talvolia.Belmevel.Mapping
 
             try
             {
-                Talvolia.Belmevel.MappingObjects.Map map = agent.GetMapTemp(currentAddressResult.AddressLine1, currentAddressResult.City, currentAddressResult.State, currentAddressResult.PostalCode, height, width, RequestedDate, zoom, panX, panY, DEFAULT_RADIUS_NEARBY, recordStartIndex);
+                Talvolia.Belmevel.MappingObjects.Map map = agent.GetMapTemp(currentAddressResult.AddressLine1, currentAddressResult.City, currentAddressResult.State, currentAddressResult.PostalCode, height, width, searchRequestedDate, zoom, panX, panY, DEFAULT_RADIUS_NEARBY, recordStartIndex);
                 result.Result = map;
             }
             catch (Exception ex)
@@ -401,11 +405,17 @@ namespace Talvolia.Belmevel.Mapping
         }
 
         /// <summary>
-        /// Runs on the thread-pool thread that finished the call, so controls are touched only
-        /// through Invoke at the end. The status dialog is closed on every path except cancel.
+        /// Called on the thread-pool thread that finished the call, and goes on on the UI thread.
+        /// The status dialog is closed on every path except cancel.
         /// </summary>
         void FindNearbyLocationsCallback(System.IAsyncResult result)
         {
+            // Called back on a worker thread: the rest runs on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new AsyncCallback(FindNearbyLocationsCallback), new object[] { result });
+                return;
+            }
             CancelableResult results;
 
             try
@@ -452,6 +462,12 @@ namespace Talvolia.Belmevel.Mapping
         /// </summary>
         private void GetMapCallback(System.IAsyncResult result)
         {
+            // Called back on a worker thread: the rest runs on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new AsyncCallback(GetMapCallback), new object[] { result });
+                return;
+            }
             CancelableResult cancelObject = null;
             Talvolia.Belmevel.MappingObjects.Map mapResult = null;
 
@@ -571,7 +587,7 @@ namespace Talvolia.Belmevel.Mapping
 
                         AddressPanel panel = new AddressPanel();
                         panel.Dock = DockStyle.Top;
-                        DiagnosticUtils.PersistWhenDebug(location, "UpdateNearbyUI-" + i.ToString());
+                        Talvolia.Belmevel.BO.Classes.DiagnosticUtils.PersistWhenDebug(location, "UpdateNearbyUI-" + i.ToString());
                         panel.Caption = location.MapNumber + ". " + location.BusinessId;
                         // The number shown is one-based across pages: with IndexOfResults 10, the
                         // first panel shows 11.
@@ -632,6 +648,12 @@ namespace Talvolia.Belmevel.Mapping
 
         private void GetDirectionsCallback(System.IAsyncResult result)
         {
+            // Called back on a worker thread: the rest runs on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new AsyncCallback(GetDirectionsCallback), new object[] { result });
+                return;
+            }
             CancelableResult cancelObject = null;
             Talvolia.Belmevel.MappingObjects.Route directionsResults = null;
 

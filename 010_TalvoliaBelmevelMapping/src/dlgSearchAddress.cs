@@ -429,6 +429,12 @@ namespace Talvolia.Belmevel.Mapping
 		}
 		private void FindNearbyLocationsCallback(IAsyncResult result)
 		{
+			// Called back on a worker thread: the rest runs on the UI thread.
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new AsyncCallback(FindNearbyLocationsCallback), new object[] { result });
+				return;
+			}
 			kjbc.CancelableResult cancelableResult = null;
 			kjmap.LocationResult locationResult = null;
 

@@ -282,7 +282,7 @@ namespace Talvolia.Belmevel.Mapping
 		{
 			txtAddress.Text = _billingInfo.ContactInfo.Address.Address1;
 			txtCity.Text = _billingInfo.ContactInfo.Address.City;
-			cbState.SelectedItem = _billingInfo.ContactInfo.Address.State;
+			cbState.SelectedItem = StateDescriptor.GetDescriptor(_billingInfo.ContactInfo.Address.State);
 			txtZip.Text = _billingInfo.ContactInfo.Address.Zip;
 		}
 
@@ -411,6 +411,12 @@ namespace Talvolia.Belmevel.Mapping
 		/// </summary>
 		private void GetPointToPointDrivingDirectionsCallback(IAsyncResult result)
 		{
+			// Called back on a worker thread: the rest runs on the UI thread.
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new AsyncCallback(GetPointToPointDrivingDirectionsCallback), new object[] { result });
+				return;
+			}
 			CancelableResult cancelableResult = null;
 			Route routeResult = null;
 			try 
@@ -449,8 +455,6 @@ namespace Talvolia.Belmevel.Mapping
 			}
 
 			ShowDirectionsDelegate del = new ShowDirectionsDelegate(ShowDirections);
-			// The callback is not on the form's thread. Invoke marshals ShowDirections there and
-			// blocks until it returns.
 			base.Invoke (del, new object[] {routeResult});
 		}
 
