@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Talvolia.Belmevel.GUI;
-using Talvolia.Belmevel.Common.General;
 using Talvolia.Belmevel.Configuration;
 using Talvolia.Belmevel.GUI.Controls;
 using Talvolia.Belmevel.ServiceAgents;

@@ -20,9 +20,8 @@ namespace Talvolia.Belmevel.BO.Classes.Driving
 		static CenterUnavailableMessages()
 		{
 			_messages[DEFAULT_CODE] = new string[] {"This center is not available at the requested pickup time.", "Choose another pickup time or another center."};
-			_messages["1"] = new string[] {"This center is closed at the requested pickup time.", "Choose a pickup time within the center's hours, or another center."};
-			_messages["2"] = new string[] {"This center cannot complete the order by the requested pickup time.", "Choose a later pickup time."};
-			_messages["3"] = new string[] {"This center does not take orders from this application.", "Choose another center."};
+			_messages["1"] = new string[] {"This center is closed on the requested pickup day.", "Choose another day or another center."};
+			_messages["2"] = new string[] {"This center is closed at the requested pickup time.", "Choose a time within the center's hours, or another center."};
 		}
 
 		public static string GetText(string reasonCode)
