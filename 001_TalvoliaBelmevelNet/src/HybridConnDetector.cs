@@ -34,14 +34,14 @@ namespace Talvolia.Belmevel.Net
 		/// <returns>True if the test for a connection does not encounter problems, false otherwise.</returns>
 		public override bool DetectConnection(Uri targetUri)
 		{
-			//check card for valid IP assignment
-			bool network = NetUtility.CheckIPAssigned();
+			//check card for valid IP assignment; a loopback target needs none
+			bool network = targetUri.IsLoopback || NetUtility.CheckIPAssigned();
 			// No assigned address fails at once without any name lookup or request.
 			if (!network)
 				return network;
 
-			//check for DNS server
-			network = this.DnsDetector.DetectConnection(targetUri);
+			//check for DNS server; a loopback name is answered locally, so only the HTTP request tells
+			network = !targetUri.IsLoopback && this.DnsDetector.DetectConnection(targetUri);
 			// The HTTP request is the fallback and runs only when the DNS lookup reports false.
 			if (network)
 				return network;

@@ -9,7 +9,7 @@ namespace ZalvoRia
     /// Holds UTF-16 strings in unmanaged memory for the proxy lookup, so the fields are raw
     /// pointers rather than managed strings.
     /// </summary>
-    public class AutoProxy
+    public partial class AutoProxy
     {
         private unsafe ushort* szUrl;
         private unsafe ushort* szAutoProxyLocation;

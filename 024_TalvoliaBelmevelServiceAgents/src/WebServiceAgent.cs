@@ -15,20 +15,13 @@ using Talvolia.Belmevel.CommonSecurity;
 
 using Talvolia.Belmevel.MappingObjects;
 
-using IDictionaryProgress = Talvolia.Belmevel.BO.Interfaces.IDictionaryProgress;
 using IOrder = Talvolia.Belmevel.BO.Interfaces.IOrder;
 using IApplication = Talvolia.Belmevel.BO.Interfaces.IApplication;
 using IPriceGrid = Talvolia.Belmevel.BO.Interfaces.IPriceGrid;
 using IPriceGridItem = Talvolia.Belmevel.BO.Interfaces.IPriceGridItem;
-using IDictionaryOfBaseProduct = Talvolia.Belmevel.BO.Interfaces.IDictionaryOfBaseProduct;
 
-using MSerializationManager = Talvolia.Belmevel.Serialization.SerializationManager;
-
-using CXmlUTF8StringWriter = Talvolia.Belmevel.Common.Parsing.CXmlUTF8StringWriter;
 using IBillingInfo = Talvolia.Belmevel.BO.Interfaces.IBillingInfo;
 using IShipment = Talvolia.Belmevel.BO.Interfaces.IShipment;
-using IFinishedProduct = Talvolia.Belmevel.BO.Interfaces.IFinishedProduct;
-using ICardInfo = Talvolia.Belmevel.BO.Interfaces.ICardInfo;
 
 using System.Windows.Forms;
 
@@ -36,7 +29,6 @@ using Formatters = Talvolia.Belmevel.ServiceAgents.Mappers.Formatters;
 using StringBuilder = System.Text.StringBuilder;
 using ClientConfiguration = Talvolia.Belmevel.Configuration.ConfigurationSettings;
 
-using Talvolia.Belmevel.Common.Security;
 using Talvolia.Belmevel.Web.Services;
 
 
@@ -118,7 +110,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 						SecurityTickets.CurrentTicket = loginServices.SecurityHeaderValue.Ticket;
 						//Note that we reamove the passed in duration from the tick count because 
 						//the servers deal with 30 minut blocks of time. 
-						TicketValidDurationMinutes = loginServices.SecurityHeaderValue.Duration / 2; 
+						TicketValidDurationMinutes = loginServices.SecurityHeaderValue.e / 2; 
 						// The issue time is stamped on the client clock, not the server's, so
 						// ticket expiry is measured from when the response arrived here.
 						TicketIssuedTime = System.DateTime.Now;
@@ -176,14 +168,13 @@ namespace Talvolia.Belmevel.ServiceAgents
 				{
 					replacementEx = new Talvolia.Belmevel.Exceptions.WebServiceServerException(webEx);
 				}
-				catch (TicketExpiredException)
+				catch (TicketExpiredException webEx)
 				{
-					//Refresh the ticket and Authentication, and do not rethrow.
+					//Refresh the ticket and Authentication; the failed call is reported, and the
+					// next call goes with the new ticket.
+					UserLoggedIn = false;
 					ValidateAuthetication();
-					// After re-login nothing is thrown and the returned replacement is null, so
-					// callers that asked for a rethrow carry on as if the call succeeded, with
-					// whatever result they had before the fault.
-					reThrow = false;
+					replacementEx = new Talvolia.Belmevel.Exceptions.WebServiceServerException(webEx);
 				}
 				catch (InvalidTalvoliaCardException webEx)
 				{
@@ -306,8 +297,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 				{ }
 			}
 
-			// When reThrow is true this method never returns normally unless the ticket had
-			// expired.
+			// When reThrow is true this method never returns normally.
 			if (reThrow != false)
 				throw replacementEx;
 
@@ -513,15 +503,14 @@ namespace Talvolia.Belmevel.ServiceAgents
 			MappingObjects.LocationResult locationResult = null;
 
 
-			// Mapping calls skip ValidateAuthetication, so they send no fresh login and rely on
-			// whatever ticket state the base class holds.
+			ValidateAuthetication();
 			ConfigureProxy(this.mapServices);
 			
 			try
 			{
 				Talvolia.Belmevel.ServiceAgents.MapPointServices.LocationResult_s serverResult = null;
 
-				serverResult = mapServices.FindNearbyLocations(address, city, state, zip, 
+				serverResult = mapServices.FindNearbyLocations(address, city, zip, state, 
 					                           imageHeight, imageWidth, 
 											   Formatters.ConvertDateTimeToEasDateTime(requestedDate, true),
 					                           zoom, panX, panY, radius, startIndex, 
@@ -535,7 +524,6 @@ namespace Talvolia.Belmevel.ServiceAgents
 				HandleWebServiceCallError(ex, true);
 			}
 
-			// Null only when an expired ticket was refreshed instead of rethrowing.
 			return locationResult;
 		}
 
@@ -547,6 +535,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 		{
 			MappingObjects.Route route = null;
 
+			ValidateAuthetication();
 			ConfigureProxy(this.mapServices);
 
 			try
@@ -590,6 +579,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 			destination.Zip = destZip;
 
 			// Set up the proxy
+			ValidateAuthetication();
 			ConfigureProxy(this.mapServices);
 
 			try
@@ -616,6 +606,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 		{
 			MappingObjects.Map map = null;
 
+			ValidateAuthetication();
 			ConfigureProxy(this.mapServices);
 
 			try
@@ -642,12 +633,13 @@ namespace Talvolia.Belmevel.ServiceAgents
 
 
 
+			ValidateAuthetication();
 			ConfigureProxy(this.mapServices);
 
 			try
 			{
 				Talvolia.Belmevel.ServiceAgents.MapPointServices.Map_s sMap = null;
-				sMap = mapServices.GetMapTemp(address, city, state, zip, 
+				sMap = mapServices.GetMapTemp(address, city, zip, state, 
 					                          imageHeight, imageWidth, Formatters.ConvertDateTimeToEasDateTime(requestedDate, true),
 					                          zoom, panX, panY, radius, startIndex, ClientConfiguration.ClientVersion, 
 					                          ClientConfiguration.UpdaterIniGuid.ToString());

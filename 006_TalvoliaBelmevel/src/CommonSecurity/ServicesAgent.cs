@@ -12,9 +12,9 @@ namespace Talvolia.Belmevel.CommonSecurity
 		protected static DateTime _ticketIssuedTime;
 
 		/// <summary>
-		/// All state is static, so every new agent logs the user out and replaces the shared cache.
+		/// All state is static and set up once, so every agent shares the login and the ticket cache.
 		/// </summary>
-		public ServicesAgent()
+		static ServicesAgent()
 		{
 			_userLoggedIn = false;
 			_ticketCache = new TicketCache();

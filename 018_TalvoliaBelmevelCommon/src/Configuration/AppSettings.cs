@@ -50,7 +50,10 @@ namespace Talvolia.Belmevel.Configuration
 
         public static string GetAppSetting(string key, string defaultValue)
         {
-            string value = ConfigurationManager.AppSettings[key];
+            // Read from the program's own .config: under Mono, once a web service proxy exists,
+            // ConfigurationManager.AppSettings answers from System.Web's configuration instead.
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            string value = setting == null ? null : setting.Value;
             if (value == null || value.Trim() == string.Empty)
             {
                 return defaultValue;

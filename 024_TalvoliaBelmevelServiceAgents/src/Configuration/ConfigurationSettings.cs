@@ -138,9 +138,12 @@ namespace Talvolia.Belmevel.ServiceAgents.Configuration {
         private static string LoadValue(string settingName, string defaultValue)
         {
             String settingValue = defaultValue;
-            if (System.Configuration.ConfigurationSettings.AppSettings[settingName] != null && System.Configuration.ConfigurationSettings.AppSettings[settingName] != "")
+            // Read from the program's own .config: under Mono, once a web service proxy exists,
+            // AppSettings answers from System.Web's configuration instead.
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[settingName];
+            if (setting != null && setting.Value != "")
             {
-                settingValue = System.Configuration.ConfigurationSettings.AppSettings[settingName];
+                settingValue = setting.Value;
             }
             
             return settingValue;

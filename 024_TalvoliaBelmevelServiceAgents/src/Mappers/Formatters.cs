@@ -116,12 +116,12 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 		/// </summary>
 		internal static long ConvertDecimalToEasMoney(decimal decimalVal)
 		{	
-			return Convert.ToInt64(decimalVal.ToString().Replace(".",""));
+			return (long)Math.Round(decimalVal * 10000);
 		}
 
 		internal static long ConvertDoubleToEasMoney(double doubleVal)
 		{	
-			return Convert.ToInt64(doubleVal.ToString().Replace(".",""));
+			return (long)Math.Round(doubleVal * 10000);
 		}
 
 		/// <summary>

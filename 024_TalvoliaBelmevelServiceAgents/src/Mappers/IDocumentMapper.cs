@@ -18,12 +18,12 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 		{
 			if(documentToFill != null && documentToFill.PrintPrice != null)
 			{
-				documentToFill.PrintPrice.PrintPrice = (decimal)documentToMap.Price;
+				documentToFill.PrintPrice.PrintPrice = Formatters.ConvertEASMoneyToDecimal(documentToMap.Price);
 				
 				// Discount mapping logic
-				documentToFill.PrintPrice.VolumeDiscount = (decimal)GetVolumeDiscount(documentToMap.SKUGroup);
-				documentToFill.PrintPrice.MPPDiscount = (decimal)GetMPPDiscount(documentToMap.SKUGroup);
-				documentToFill.PrintPrice.PromoDiscount = (decimal)GetPromoDiscount(documentToMap.SKUGroup);
+				documentToFill.PrintPrice.VolumeDiscount = Formatters.ConvertEASDiscountMoneyToDecimal(GetVolumeDiscount(documentToMap.SKUGroup));
+				documentToFill.PrintPrice.MPPDiscount = Formatters.ConvertEASDiscountMoneyToDecimal(GetMPPDiscount(documentToMap.SKUGroup));
+				documentToFill.PrintPrice.PromoDiscount = Formatters.ConvertEASDiscountMoneyToDecimal(GetPromoDiscount(documentToMap.SKUGroup));
 
 				documentToFill.ClientTag = documentToMap.ClientTag;
 			}
@@ -44,7 +44,7 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 			
 			// Stapled documents keep Binding as "None"; any other binding type keeps Stapling as
 			// "None".
-			if(documentToMap.DocumentBinding.BindingType.BindingTypeID == BindingTypeEnum.Staple)
+			if(documentToMap.DocumentBinding.BindingType.BindingTypeID == BindingTypeEnum.Stapling)
 			{
 				mappedDoc.Stapling = "Upper Left";
 			}
@@ -79,9 +79,9 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 				for(int i=0; i < documentToMap.Content.Count; i++)
 				{
 					// Drilling becomes standard 3-hole if any one content item is drilled.
-					mappedDoc.PrintableFiles[i] = IContentMapper.MapContent(documentToMap.Content[i], documentToMap);
+					mappedDoc.PrintableFiles[i] = IContentMapper.MapContent((IContent)documentToMap.Content[i], documentToMap);
 
-					if (documentToMap.Content[i].CheckIsDrilled())
+					if (((IContent)documentToMap.Content[i]).CheckIsDrilled())
 					{
 						mappedDoc.Drilling = "standard 3-hole";
 					}

@@ -93,7 +93,7 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 
 				for(int i = 0; i < orderToMap.Documents.Count; i++)
 				{
-					mappedOrder.Documents[i] = IDocumentMapper.MapDocument(orderToMap.Documents[i]);
+					mappedOrder.Documents[i] = IDocumentMapper.MapDocument((IDocument)orderToMap.Documents[i]);
 				}
 			}
 
@@ -103,7 +103,7 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 
 				for(int i = 0; i < orderToMap.Shipments.Count; i++)
 				{
-					mappedOrder.Shipments[i] = IShipmentMapper.MapShipment(orderToMap.Shipments[i]);
+					mappedOrder.Shipments[i] = IShipmentMapper.MapShipment((IShipment)orderToMap.Shipments[i]);
 					mappedOrder.Shipments[i].ProduceByDate = Formatters.ConvertDateTimeToEasDateTime(orderToMap.ProduceByDate, true);
 				}
 			}
