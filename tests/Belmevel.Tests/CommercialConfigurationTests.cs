@@ -1,8 +1,10 @@
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI.CommercialConfiguration;
+using Talvolia.Belmevel.GUI.CommercialConfiguration.Tool;
 using Xunit;
 
 namespace Belmevel.Tests
@@ -105,6 +107,52 @@ namespace Belmevel.Tests
 				Assert.Equal("a@example.com", email.Text);
 				Assert.Equal("2030", year.SelectedItem);
 			});
+		}
+
+		// Sets the install kind the main program reads from the .config.
+		static void SetPrivateInstall(bool value)
+		{
+			System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+			config.AppSettings.Settings["IsPrivateInstall"].Value = value.ToString().ToLower();
+			config.Save();
+		}
+
+		[Fact]
+		public void MinusZOpensTheConfigurationAndClosingItEndsTheProgram()
+		{
+			Talvolia.Belmevel.GUI.UserInterface.Controller program = Talvolia.Belmevel.GUI.UserInterface.Controller.Instance;
+			Form shown = null;
+			bool stillRunning = false;
+			System.EventHandler idle = delegate
+			{
+				if (shown != null)
+				{
+					stillRunning = true;
+					program.ExitThread();
+					return;
+				}
+				foreach (Form form in Application.OpenForms)
+				{
+					if (form is CommercialConfigurationForm) shown = form;
+				}
+				if (shown == null) program.ExitThread();
+				else shown.Close();
+			};
+			// A private install needs no network to start.
+			SetPrivateInstall(true);
+			Application.Idle += idle;
+			try
+			{
+				program.Run(new string[] { "-Z" });
+			}
+			finally
+			{
+				Application.Idle -= idle;
+				SetPrivateInstall(false);
+			}
+
+			Assert.NotNull(shown);
+			Assert.False(stillRunning);
 		}
 	}
 }
