@@ -96,6 +96,47 @@ namespace Talvolia.Belmevel.Tests
 			manager.DeletePermanentFile();
 		}
 
+		// A start of the program on a private install: adds the store to the MRU catalog it loads, saves it, and
+		// hands back the list, most recent first.
+		static string[] StartAndAddStore(string configFile, string storeNumber)
+		{
+			AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+			setup.ConfigurationFile = configFile;
+			AppDomain start = AppDomain.CreateDomain(storeNumber, null, setup);
+			start.SetData("store", storeNumber);
+			start.DoCallBack(AddStore);
+			string[] list = (string[])start.GetData("list");
+			AppDomain.Unload(start);
+			return list;
+		}
+
+		static void AddStore()
+		{
+			TalvoliaProductionLocation store = new TalvoliaProductionLocation();
+			store.StoreName = "Store";
+			store.StoreNumber = (string)AppDomain.CurrentDomain.GetData("store");
+			MRUCatalog.Instance.Add(store);
+			MRUCatalog.Instance.Save();
+			ArrayList list = new ArrayList();
+			foreach (MRUBase entry in MRUCatalog.Instance.GetMRUList(TalvoliaProductionLocation.MRUTYPEKEY))
+				list.Add(entry.MRUDisplay);
+			AppDomain.CurrentDomain.SetData("list", list.ToArray(typeof(string)));
+		}
+
+		[Fact]
+		public void MRUCatalogKeepsRecentEntriesAndReloadsThem()
+		{
+			string config = Path.GetTempFileName();
+			File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+				.Replace("\"IsPrivateInstall\" value=\"false\"", "\"IsPrivateInstall\" value=\"true\""));
+			Directory.CreateDirectory(ConfigurationSettings.UserBaseSavePath);
+			File.Delete(ConfigurationSettings.UserBaseSavePath + "mrus.xml");
+
+			Assert.Equal(new[] { "Store (0042)" }, StartAndAddStore(config, "0042"));
+			Assert.Equal(new[] { "Store (0043)", "Store (0042)" }, StartAndAddStore(config, "0043"));
+			File.Delete(config);
+		}
+
 		[Fact]
 		public void BillingInfoStoresTheCardNumberEncrypted()
 		{
