@@ -1,13 +1,17 @@
 using System;
 using System.Collections;
+using System.IO;
 using Talvolia.Belmevel.BO.Interfaces;
+using Talvolia.Belmevel.Serialization;
 
 namespace Talvolia.Belmevel.BO.Classes
 {
 	/// <summary>
-	/// Named statistics kept as rows of a StatisticDS, one row per name.
+	/// Named statistics kept as rows of a StatisticDS, one row per name; saved with an order as
+	/// the data set's XML.
 	/// </summary>
-	public class StatisticCollection : IStatisticCollection
+	[XmlSerializable]
+	public class StatisticCollection : IStatisticCollection, IXmlSerializable
 	{
 		protected internal StatisticDS _statsDataSet = new StatisticDS();
 
@@ -97,6 +101,18 @@ namespace Talvolia.Belmevel.BO.Classes
 					return row;
 			}
 			return null;
+		}
+
+		string IXmlSerializable.Serialize()
+		{
+			StringWriter writer = new StringWriter();
+			_statsDataSet.WriteXml(writer);
+			return writer.ToString();
+		}
+
+		void IXmlSerializable.Deserialize(string dataString)
+		{
+			_statsDataSet.ReadXml(new StringReader(dataString));
 		}
 
 		#region ICollection Members

@@ -78,6 +78,7 @@ namespace Talvolia.Belmevel.Tests
 			manager.CreateOrder();
 			IDocument document = AddDocument(manager.Shipment, 2);
 			manager.GetShipmentItem(0).NumCopies = 3;
+			document.Statistics.PreviewTabUsage.Increment();
 			string orderID = manager.Order.OrderID;
 			manager.SaveToPermanentFile(true);
 
@@ -87,6 +88,7 @@ namespace Talvolia.Belmevel.Tests
 			Assert.Equal(3, manager.GetShipmentItem(0).NumCopies);
 			Assert.Equal(document.Name, manager.GetDocument(0).Name);
 			Assert.Equal(2, manager.GetDocument(0).PageCount);
+			Assert.True(manager.GetDocument(0).WasPreviewed);
 
 			// The reloaded order still re-totals when the paper changes.
 			decimal standard = manager.Shipment.EstimatedPrintPrice.EstimatedPrintingCost;
