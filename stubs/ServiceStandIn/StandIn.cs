@@ -300,6 +300,19 @@ namespace Talvolia.Belmevel.ServiceStandIn
 				throw new TicketExpiredException();
 		}
 
+		/// <summary>
+		/// Ends the lifetime of every ticket issued so far, as the services do when their ticket
+		/// period ends; the client only learns of it from the next call.
+		/// </summary>
+		public void ExpireTickets()
+		{
+			lock (tickets)
+			{
+				foreach (object ticket in new ArrayList(tickets.Keys))
+					tickets[ticket] = DateTime.Now;
+			}
+		}
+
 		#endregion
 
 		#region Upload

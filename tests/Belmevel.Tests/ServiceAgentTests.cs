@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Threading;
+using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.CommonSecurity;
 using Talvolia.Belmevel.MappingObjects;
@@ -28,11 +30,40 @@ namespace Talvolia.Belmevel.Tests
 			return standIn;
 		}
 
-		private class SyncTimes : ISyncTimes
+		// An order of one copy of each document, picked up at store 1002 by a customer in the given state.
+		private static Order PickupOrder(string state, params int[] pages)
 		{
-			public DateTime ServerTime { get; set; }
-			public DateTime PriraVikCutoffTime { get; set; }
-			public DateTime PriraVikBranchTime { get; set; }
+			Order order = new Order();
+			IShipment shipment = order.AddNewShipment();
+			foreach (int count in pages)
+			{
+				Document document = new Document();
+				document.AddNewContent(BusinessObjectTests.WritePdf(count)).Name = count + " pages";
+				shipment.AddNewShipmentItem(document);
+			}
+			shipment.ShippingType = ShippingType.Pickup;
+			TalvoliaProductionLocation store = new TalvoliaProductionLocation();
+			store.StoreNumber = "1002";
+			shipment.CurrentDeliveryMethod.ProductionLocation = store;
+			shipment.CurrentDeliveryMethod.ProduceByDate = DateTime.Now.AddDays(1);
+			shipment.Recipient.FirstName = "Ann";
+			shipment.Recipient.LastName = "Lee";
+			shipment.Recipient.Address.Phone = "2145550100";
+			shipment.Recipient.Address.Email = "ann@example.com";
+			shipment.Recipient.Address.State = state;
+			return order;
+		}
+
+		// Prices the order as the order forms do, through 015's Pricer, and returns what PriceComplete reports.
+		private static PricerAsyncCompleteEventArgs Priced(IOrder order)
+		{
+			PricerAsyncCompleteEventArgs result = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			Pricer pricer = new Pricer();
+			pricer.PriceComplete += delegate(object sender, PricerAsyncCompleteEventArgs e) { result = e; done.Set(); };
+			pricer.Price(order, null, false, new CancelObject());
+			Assert.True(done.WaitOne(30000));
+			return result;
 		}
 
 		[Fact]
@@ -47,6 +78,66 @@ namespace Talvolia.Belmevel.Tests
 			Assert.Equal(new TimeSpan(17, 0, 0), times.PriraVikCutoffTime.TimeOfDay);
 			Assert.NotNull(ticket);
 			Assert.Equal(ticket, ServicesAgent.SecurityTickets.CurrentTicket);
+		}
+
+		[Fact]
+		public void OrderOfTwoDocumentsIsPricedFromThePriceTableAtFourDecimals()
+		{
+			Order order = PickupOrder("TX", 3, 5);
+			PricerAsyncCompleteEventArgs priced = Priced(order);
+
+			// Colour, single-sided letter: 0.59 a sheet; 8.25% Texas tax on 4.72; pickup free.
+			IShipment shipment = (IShipment)order.Shipments[0];
+			Assert.Null(priced.Exception);
+			Assert.Equal(1.77m, ((IShipmentItem)shipment.ShipmentItems[0]).Document.PrintPrice.PrintPrice);
+			Assert.Equal(4.72m, shipment.PrintPrice.PrintPrice);
+			Assert.Equal(0.3894m, shipment.PrintPrice.PrintTax);
+			Assert.Equal(5.1094m, shipment.TotalPrice);
+			Assert.Equal(1.0, order.MinimumAllowableOrderAmount);
+		}
+
+		[Fact]
+		public void OrderUnderTheMinimumIsReportedToThePricersCaller()
+		{
+			Assert.IsType<Talvolia.Belmevel.Exceptions.MinimumOrderAmountNotMet>(Priced(PickupOrder("CA", 1)).Exception);
+		}
+
+		[Fact]
+		public void PlacedOrderIsSubmittedWithItsUploadedFilesAndGetsAnOrderNumber()
+		{
+			Order order = PickupOrder("TX", 2, 4);
+			ArrayList reports = new ArrayList();
+			ManualResetEvent done = new ManualResetEvent(false);
+			Placer placer = new Placer();
+			placer.UploadStatusChanged += delegate(object sender, UploadStatusEventArgs e)
+			{
+				lock (reports)
+					reports.Add(e.Exception != null ? (object)e.Exception : e.PercentComplete);
+				if (e.Exception != null || e.PercentComplete == 100)
+					done.Set();
+			};
+			placer.PlaceOrder(order, order.GetAppInstance());
+
+			Assert.True(done.WaitOne(30000));
+			Assert.Equal(new object[] { 100.0 / 3, 200.0 / 3, 100.0 }, reports.ToArray());
+			Assert.StartsWith("GTN", order.GTN);
+			IContent content = (IContent)((IDocument)order.Documents[1]).Content[0];
+			Assert.Equal(System.IO.File.ReadAllBytes(content.EncryptedFileLocation), services.Uploaded(content.ServerPath));
+		}
+
+		[Fact]
+		public void AnExpiredTicketIsReportedAndTheNextCallLogsInAgain()
+		{
+			SyncTimes times = new SyncTimes();
+			new WebServiceAgent().GetSyncTimes(times);
+			services.ExpireTickets();
+			Exception expired = Record.Exception(() => new WebServiceAgent().GetSyncTimes(times));
+			times.ServerTime = DateTime.MinValue;
+			new WebServiceAgent().GetSyncTimes(times);
+
+			Assert.IsType<Talvolia.Belmevel.Exceptions.WebServiceServerException>(expired);
+			Assert.IsType<Talvolia.Belmevel.Web.Services.TicketExpiredException>(expired.InnerException);
+			Assert.InRange(times.ServerTime, DateTime.Now.AddMinutes(-1), DateTime.Now);
 		}
 
 		[Fact]
