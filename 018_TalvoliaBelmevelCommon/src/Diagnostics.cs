@@ -83,7 +83,7 @@ namespace Talvolia.Belmevel.Common
         {
             get
             {
-                string strPath = System.Configuration.ConfigurationSettings.AppSettings.Get("UserAppDataRelPath");
+                string strPath = Talvolia.Belmevel.Configuration.AppSettings.GetAppSetting("UserAppDataRelPath", null);
                 if (strPath == null || strPath.Trim() == string.Empty)
                 {
                     strPath = string.Empty;
@@ -315,7 +315,7 @@ namespace Talvolia.Belmevel.Common
             {
                 try
                 {
-                    string strMode = System.Configuration.ConfigurationSettings.AppSettings.Get("mode");
+                    string strMode = Talvolia.Belmevel.Configuration.AppSettings.GetAppSetting("mode", null);
                     return (strMode != null && strMode.Trim().ToLower() == "debug");
                 }
                 catch

@@ -141,6 +141,14 @@ namespace Talvolia.Belmevel.Tests
 		}
 
 		[Fact]
+		public void DiagnosticsKeepsTheConfiguredFolderAfterAServiceCall()
+		{
+			new WebServiceAgent().GetSyncTimes(new SyncTimes());
+
+			Assert.EndsWith("/Talvolia/BelmevelTests/Diagnostics/", new Talvolia.Belmevel.Common.Diagnostics().DiagnosticsPath.AbsolutePath);
+		}
+
+		[Fact]
 		public void StoreSearchFromAZipPagesTheNearestStores()
 		{
 			WebServiceAgent agent = new WebServiceAgent();
