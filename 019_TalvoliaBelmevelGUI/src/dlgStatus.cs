@@ -86,6 +86,22 @@ namespace Talvolia.Belmevel.GUI
 			this.ShowDialog(owner);
 		}
 
+		/// <summary>
+		/// Ends the wait. While shown it is ended through its DialogResult, as a modal dialog is:
+		/// a Close is dropped under Mono while the caller's own modal window is the active one.
+		/// </summary>
+		public new void Close()
+		{
+			if (this.Modal)
+			{
+				this.DialogResult = DialogResult.OK;
+			}
+			else
+			{
+				base.Close();
+			}
+		}
+
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			_canceled = true;
