@@ -87,14 +87,16 @@ namespace Talvolia.Belmevel.GUI
 		}
 
 		/// <summary>
-		/// Ends the wait. While shown it is ended through its DialogResult, as a modal dialog is:
-		/// a Close is dropped under Mono while the caller's own modal window is the active one.
+		/// Ends the wait. While shown it is ended through its DialogResult, as a modal dialog is
+		/// (a Close is dropped under Mono while the caller's own modal window is the active one),
+		/// and hidden at once, so a message the caller shows next does not sit over the wait.
 		/// </summary>
 		public new void Close()
 		{
 			if (this.Modal)
 			{
 				this.DialogResult = DialogResult.OK;
+				this.Hide();
 			}
 			else
 			{

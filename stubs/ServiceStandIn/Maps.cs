@@ -82,7 +82,7 @@ namespace Talvolia.Belmevel.ServiceStandIn
 			int count = Math.Max(0, Math.Min(PAGE_SIZE, near.Count - startIndex));
 			result.NearbyLocations = (Location_s[])near.GetRange(Math.Min(startIndex, near.Count), count).ToArray(typeof(Location_s));
 			for (int i = 0; i < count; i++)
-				result.NearbyLocations[i].MapNumber = i + 1;
+				result.NearbyLocations[i].MapNumber = startIndex + i + 1;
 			result.TotalNumberOfLocations = near.Count;
 			result.NumberOfLocations = count;
 			result.IndexOfResults = startIndex;
@@ -308,8 +308,11 @@ namespace Talvolia.Belmevel.ServiceStandIn
 				}
 				for (int i = 0; i < points.Length; i++)
 				{
-					g.FillEllipse(Brushes.Navy, points[i].X - 7, points[i].Y - 7, 14, 14);
-					g.DrawString((locations[i].MapNumber > 0 ? locations[i].MapNumber : i + 1).ToString(), font, Brushes.White, points[i].X - 4, points[i].Y - 6);
+					string number = (locations[i].MapNumber > 0 ? locations[i].MapNumber : i + 1).ToString();
+					SizeF size = g.MeasureString(number, font);
+					float across = Math.Max(14, size.Width + 2);
+					g.FillEllipse(Brushes.Navy, points[i].X - across / 2, points[i].Y - 7, across, 14);
+					g.DrawString(number, font, Brushes.White, points[i].X - size.Width / 2, points[i].Y - size.Height / 2);
 				}
 				MemoryStream png = new MemoryStream();
 				bitmap.Save(png, ImageFormat.Png);
