@@ -13,7 +13,7 @@ namespace Talvolia.Belmevel.Tests
 {
 	public class BusinessObjectTests
 	{
-		static string WritePdf(int pages)
+		internal static string WritePdf(int pages)
 		{
 			StringBuilder pdf = new StringBuilder("%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n");
 			pdf.AppendFormat("2 0 obj << /Type /Pages /Count {0} /MediaBox [0 0 612 792] >> endobj\n", pages);
@@ -78,6 +78,7 @@ namespace Talvolia.Belmevel.Tests
 			manager.CreateOrder();
 			IDocument document = AddDocument(manager.Shipment, 2);
 			manager.GetShipmentItem(0).NumCopies = 3;
+			document.Statistics.PreviewTabUsage.Increment();
 			string orderID = manager.Order.OrderID;
 			manager.SaveToPermanentFile(true);
 
@@ -87,6 +88,7 @@ namespace Talvolia.Belmevel.Tests
 			Assert.Equal(3, manager.GetShipmentItem(0).NumCopies);
 			Assert.Equal(document.Name, manager.GetDocument(0).Name);
 			Assert.Equal(2, manager.GetDocument(0).PageCount);
+			Assert.True(manager.GetDocument(0).WasPreviewed);
 
 			// The reloaded order still re-totals when the paper changes.
 			decimal standard = manager.Shipment.EstimatedPrintPrice.EstimatedPrintingCost;
@@ -94,6 +96,47 @@ namespace Talvolia.Belmevel.Tests
 			manager.GetContent(0).DocumentPaper.PaperColor = OptionsEngine.Instance.GetPaperColor(PaperColorEnum.Pastel_Canary);
 			Assert.True(manager.Shipment.EstimatedPrintPrice.EstimatedPrintingCost > standard);
 			manager.DeletePermanentFile();
+		}
+
+		// A start of the program on a private install: adds the store to the MRU catalog it loads, saves it, and
+		// hands back the list, most recent first.
+		static string[] StartAndAddStore(string configFile, string storeNumber)
+		{
+			AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+			setup.ConfigurationFile = configFile;
+			AppDomain start = AppDomain.CreateDomain(storeNumber, null, setup);
+			start.SetData("store", storeNumber);
+			start.DoCallBack(AddStore);
+			string[] list = (string[])start.GetData("list");
+			AppDomain.Unload(start);
+			return list;
+		}
+
+		static void AddStore()
+		{
+			TalvoliaProductionLocation store = new TalvoliaProductionLocation();
+			store.StoreName = "Store";
+			store.StoreNumber = (string)AppDomain.CurrentDomain.GetData("store");
+			MRUCatalog.Instance.Add(store);
+			MRUCatalog.Instance.Save();
+			ArrayList list = new ArrayList();
+			foreach (MRUBase entry in MRUCatalog.Instance.GetMRUList(TalvoliaProductionLocation.MRUTYPEKEY))
+				list.Add(entry.MRUDisplay);
+			AppDomain.CurrentDomain.SetData("list", list.ToArray(typeof(string)));
+		}
+
+		[Fact]
+		public void MRUCatalogKeepsRecentEntriesAndReloadsThem()
+		{
+			string config = Path.GetTempFileName();
+			File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+				.Replace("\"IsPrivateInstall\" value=\"false\"", "\"IsPrivateInstall\" value=\"true\""));
+			Directory.CreateDirectory(ConfigurationSettings.UserBaseSavePath);
+			File.Delete(ConfigurationSettings.UserBaseSavePath + "mrus.xml");
+
+			Assert.Equal(new[] { "Store (0042)" }, StartAndAddStore(config, "0042"));
+			Assert.Equal(new[] { "Store (0043)", "Store (0042)" }, StartAndAddStore(config, "0043"));
+			File.Delete(config);
 		}
 
 		[Fact]
