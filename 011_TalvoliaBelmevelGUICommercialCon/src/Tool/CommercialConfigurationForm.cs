@@ -98,7 +98,7 @@ namespace Talvolia.Belmevel.GUI.CommercialConfiguration.Tool
       // lnkCreditCard
       // 
       this.lnkCreditCard.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-      this.lnkCreditCard.LinkArea = new System.Windows.Forms.LinkArea(56, 10);
+      this.lnkCreditCard.LinkArea = new System.Windows.Forms.LinkArea(59, 10);
       this.lnkCreditCard.Location = new System.Drawing.Point(41, 421);
       this.lnkCreditCard.Name = "lnkCreditCard";
       this.lnkCreditCard.Size = new System.Drawing.Size(370, 28);
