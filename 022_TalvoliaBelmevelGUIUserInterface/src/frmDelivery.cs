@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI.Controls;
+using Talvolia.Belmevel.GUI.Resources;
 using Talvolia.Belmevel.GUI.UserInterface.Controls;
 using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 
@@ -22,6 +23,13 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		private System.Windows.Forms.Button btnNext;
 		private System.Windows.Forms.Button btnCancel;
 		private OrderFlowEvents _orderFlowEvents = new OrderFlowEvents();
+		private Pricer _pricer = new Pricer();
+		private dlgStatus _statusDialog;
+
+		/// <summary>
+		/// Raised on this form's thread once the order is priced, with the pricer's exception if it failed.
+		/// </summary>
+		public event PricerAsyncCompleteEventHandler PricerComplete;
 
 		public frmDelivery()
 		{
@@ -31,6 +39,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			ctlShipPanel.InitControl(order);
 			rbShip.Checked = (OrderManager.Instance.Shipment.ShippingType == ShippingType.Ship);
 			rbPickup.Checked = !rbShip.Checked;
+			_pricer.PriceComplete += new PricerAsyncCompleteEventHandler(OnPriceOrderComplete);
 		}
 
 		private void InitializeComponent()
@@ -127,7 +136,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		}
 
 		/// <summary>
-		/// An entry the panel refuses keeps the form open with its message.
+		/// An entry the panel or the pricer's check of the shipment refuses keeps the form open with its
+		/// message. The order is priced (with the saved or stand-in billing of an unpaid order) before the review.
 		/// </summary>
 		private void btnNext_Click(object sender, System.EventArgs e)
 		{
@@ -143,14 +153,44 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					OrderManager.Instance.Shipment.ShippingType = ShippingType.Ship;
 					ctlShipPanel.WriteShipmentInfo();
 				}
+				IOrder order = OrderManager.Instance.Order;
+				IBillingInfo billingInfo = order.BillingInfo;
+				bool usingPrevOrder;
+				if (billingInfo == null || !billingInfo.CheckIsValid(false))
+				{
+					billingInfo = BillingInfo.GetPricerBillingInfo(out usingPrevOrder);
+				}
+				Controller.Instance.ApplyTimeSynchronization(order);
+				CancelObject cancel = new CancelObject();
+				_pricer.Price(order, billingInfo, false, cancel);
+				_statusDialog = new dlgStatus();
+				_statusDialog.ShowWait(this, MessagesText.GetText("PRICER_STATUS"), true, cancel);
 			}
 			catch (Exception ex)
 			{
 				MessageBoxUtility.ShowError(this, ex.Message);
+			}
+		}
+
+		private void OnPriceOrderComplete(object sender, PricerAsyncCompleteEventArgs e)
+		{
+			// Raised on the pricer's thread.
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new PricerAsyncCompleteEventHandler(OnPriceOrderComplete), new object[] {sender, e});
 				return;
 			}
-			this.DialogResult = DialogResult.OK;
-			_orderFlowEvents.FireNextEvent(sender);
+			bool canceled = _statusDialog.Canceled;
+			_statusDialog.Close();
+			if (!canceled && PricerComplete != null)
+			{
+				PricerComplete(this, e);
+			}
+			if (!canceled && e.Exception == null)
+			{
+				this.DialogResult = DialogResult.OK;
+				_orderFlowEvents.FireNextEvent(btnNext);
+			}
 		}
 
 		private void btnBack_Click(object sender, System.EventArgs e)

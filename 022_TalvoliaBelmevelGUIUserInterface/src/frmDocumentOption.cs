@@ -1800,7 +1800,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
                 StringBuilder sb = new StringBuilder(printJobsText1);
                 sb.Append(uploadedJobCount);
                 sb.Append(printJobsText2);
-                sb.Append((uploadedJobCount > 2) ? "s" : "");
+                sb.Append((uploadedJobCount > 1) ? "s" : "");
                 sb.Append(printJobsText3);
                 sb.Append(printJobsText4);
 

@@ -71,8 +71,8 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 		protected override void OnFilterSettingsCopied(IOptionSelectionSet objFilterSettings)
 		{
 			base.OnFilterSettingsCopied (objFilterSettings);
-				objFilterSettings.FrontCoverTypeID = CoverTypeEnum.None;
-				objFilterSettings.BackCoverTypeID = CoverTypeEnum.None;
+				objFilterSettings.FrontCoverTypeID = CoverTypeEnum.Unspecified;
+				objFilterSettings.BackCoverTypeID = CoverTypeEnum.Unspecified;
 		}
 
 	}

@@ -482,6 +482,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
 			if(this.Shipment != null && this.Shipment.PickupDeliveryMethod != null)
 			{
 				this.Shipment.PickupDeliveryMethod.PickupDateAndTime = this.FilterPickupDate;
+				// The order is produced by the time it is picked up.
+				this.Shipment.PickupDeliveryMethod.ProduceByDate = this.FilterPickupDate;
 			}
 		}
 

@@ -585,17 +585,17 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
             // and the Packing row shows DeliveryPrice. Otherwise Shipping shows DeliveryPrice and
             // Packing is bound to the estimate.
             if( this.Shipment.DeliveryPrice.EstThirdPartyDeliveryPrice > 0 ){
-                b = lblShippingPrice.DataBindings.Add("Text", this.Shipment, "DeliveryPrice.EstThirdPartyDeliveryPrice");
+                b = lblShippingPrice.DataBindings.Add("Text", this, "FilterEstThirdPartyDeliveryPrice");
                 b.Format += new System.Windows.Forms.ConvertEventHandler(this.b_FormatPriceSpace);
 
-                b = lblPackingPrice.DataBindings.Add("Text", this.Shipment, "DeliveryPrice.DeliveryPrice");
+                b = lblPackingPrice.DataBindings.Add("Text", this, "FilterDeliveryPrice");
                 b.Format += new System.Windows.Forms.ConvertEventHandler(this.b_FormatPriceSpace);
             }
             else{
-                b = lblShippingPrice.DataBindings.Add("Text", this.Shipment, "DeliveryPrice.DeliveryPrice");
+                b = lblShippingPrice.DataBindings.Add("Text", this, "FilterDeliveryPrice");
                 b.Format += new System.Windows.Forms.ConvertEventHandler(this.b_FormatPriceSpace);
 
-                b = lblPackingPrice.DataBindings.Add("Text", this.Shipment, "DeliveryPrice.EstThirdPartyDeliveryPrice");
+                b = lblPackingPrice.DataBindings.Add("Text", this, "FilterEstThirdPartyDeliveryPrice");
                 b.Format += new System.Windows.Forms.ConvertEventHandler(this.b_FormatPriceSpace);
             }
             
@@ -698,6 +698,15 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
         public decimal FilterCalcTax {
             // Tax shown combines the delivery tax and the print tax.
             get {return this.Shipment.DeliveryPrice.DeliveryTax + this.Shipment.PrintPrice.PrintTax;}
+        }
+
+        // DeliveryPrice implements these two explicitly, so a binding path through the shipment can't reach them.
+        public decimal FilterDeliveryPrice {
+            get { return this.Shipment.DeliveryPrice.DeliveryPrice; }
+        }
+
+        public decimal FilterEstThirdPartyDeliveryPrice {
+            get { return this.Shipment.DeliveryPrice.EstThirdPartyDeliveryPrice; }
         }
 
         public decimal FilterSubtotalValue {

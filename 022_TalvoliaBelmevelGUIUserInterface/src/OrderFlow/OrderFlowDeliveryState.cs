@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Talvolia.Belmevel.BO.Classes;
 
 namespace Talvolia.Belmevel.GUI.UserInterface.OrderFlow
 {
@@ -11,7 +12,9 @@ namespace Talvolia.Belmevel.GUI.UserInterface.OrderFlow
 
 		protected override Form CreateForm(Controller controller)
 		{
-			return new frmDelivery();
+			frmDelivery form = new frmDelivery();
+			form.PricerComplete += new PricerAsyncCompleteEventHandler(controller.PricerComplete);
+			return form;
 		}
 
 		public override void Back(Controller controller)

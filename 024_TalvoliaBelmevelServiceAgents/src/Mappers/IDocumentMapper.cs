@@ -18,12 +18,12 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 		{
 			if(documentToFill != null && documentToFill.PrintPrice != null)
 			{
-				documentToFill.PrintPrice.PrintPrice = Formatters.ConvertEASMoneyToDecimal(documentToMap.Price);
+				documentToFill.PrintPrice.PrintPrice = (decimal)documentToMap.Price;
 				
 				// Discount mapping logic
-				documentToFill.PrintPrice.VolumeDiscount = Formatters.ConvertEASDiscountMoneyToDecimal(GetVolumeDiscount(documentToMap.SKUGroup));
-				documentToFill.PrintPrice.MPPDiscount = Formatters.ConvertEASDiscountMoneyToDecimal(GetMPPDiscount(documentToMap.SKUGroup));
-				documentToFill.PrintPrice.PromoDiscount = Formatters.ConvertEASDiscountMoneyToDecimal(GetPromoDiscount(documentToMap.SKUGroup));
+				documentToFill.PrintPrice.VolumeDiscount = (decimal)GetVolumeDiscount(documentToMap.SKUGroup);
+				documentToFill.PrintPrice.MPPDiscount = (decimal)GetMPPDiscount(documentToMap.SKUGroup);
+				documentToFill.PrintPrice.PromoDiscount = (decimal)GetPromoDiscount(documentToMap.SKUGroup);
 
 				documentToFill.ClientTag = documentToMap.ClientTag;
 			}
