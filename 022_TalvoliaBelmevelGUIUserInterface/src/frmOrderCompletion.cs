@@ -837,8 +837,8 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 			// A reprice is flagged only when the selection crosses between the card-type-0 entry
 			// and any other entry. Switching between two other cards leaves the flag alone, and it
 			// is never cleared here.
-			if (((selectedItem.Equals(nonCreditCard) && !currentPaymentMethod.Equals(nonCreditCard))
-				||( !selectedItem.Equals(nonCreditCard) && currentPaymentMethod.Equals(nonCreditCard) )))
+			if (((nonCreditCard.Equals(selectedItem) && !nonCreditCard.Equals(currentPaymentMethod))
+				||( !nonCreditCard.Equals(selectedItem) && nonCreditCard.Equals(currentPaymentMethod) )))
 			{
 				repriceRequired = true;
 			}

@@ -450,7 +450,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls {
 				if(value == null) return;
 				// Fields are cleared before the recent entries are searched, so a method with no
 				// saved entry shows an empty form rather than the previous card's data.
-				cbPaymentMethod.SelectedItem = value.Name;
+				cbPaymentMethod.SelectedItem = value;
 				txtPaymentCardNumber.Text = "";
 				txtPaymentName.Text = "";
 				txtPaymentReferenceNumber.Text = "";
