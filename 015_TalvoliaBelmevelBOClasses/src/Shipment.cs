@@ -116,11 +116,11 @@ namespace Talvolia.Belmevel.BO.Classes
             _deliveryPrice = new DeliveryPrice();
             _estDeliveryPrice = new DeliveryPrice();
 
+            // The ship-to form (022 ctlShipPanel) asks the recipient no e-mail; the sender's is required there.
             requiredForPriraVik = new ContactField[]
 										{
 											ContactField.FirstName,
 											ContactField.LastName,
-											ContactField.Contact_Email,
 											ContactField.Address1,
 											ContactField.City,
 											ContactField.StateOrProvince,
