@@ -14,7 +14,7 @@ namespace Talvolia.Belmevel.Tests
 	public class ServiceAgentTests
 	{
 		// The stand-in the test config points agentK* at, started before the first test.
-		private static readonly StandIn services;
+		internal static readonly StandIn services;
 
 		static ServiceAgentTests()
 		{

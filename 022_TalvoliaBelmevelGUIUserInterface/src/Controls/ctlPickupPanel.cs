@@ -142,8 +142,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
 				minHourItem = new Belmevel.Common.HourItem(hour);
 			}
 
+			// The PickupHourFirst and PickupHourLast settings may leave that hour out of the list;
+			// the minimum time below then picks the hour.
 			int index = this.cbRequestedTime.Items.IndexOf(minHourItem);
-			this.cbRequestedTime.SelectedItem = this.cbRequestedTime.Items[index];
+			if (index >= 0)
+				this.cbRequestedTime.SelectedItem = this.cbRequestedTime.Items[index];
 
 
 			//cbRequestedTime Event hook defined here rather then in designer.  It would take to much time to convert all
