@@ -86,10 +86,11 @@ namespace Talvolia.Belmevel.Tests
 			Order order = PickupOrder("TX", 3, 5);
 			PricerAsyncCompleteEventArgs priced = Priced(order);
 
-			// Colour, single-sided letter: 0.59 a sheet; 8.25% Texas tax on 4.72; pickup free.
+			// Colour, single-sided letter: 0.59 a sheet; 8.25% Texas tax on 4.72; pickup free. A document's price
+			// stays in the server's four implied decimals, which the order grid and the summary divide out.
 			IShipment shipment = (IShipment)order.Shipments[0];
 			Assert.Null(priced.Exception);
-			Assert.Equal(1.77m, ((IShipmentItem)shipment.ShipmentItems[0]).Document.PrintPrice.PrintPrice);
+			Assert.Equal(17700m, ((IShipmentItem)shipment.ShipmentItems[0]).Document.PrintPrice.PrintPrice);
 			Assert.Equal(4.72m, shipment.PrintPrice.PrintPrice);
 			Assert.Equal(0.3894m, shipment.PrintPrice.PrintTax);
 			Assert.Equal(5.1094m, shipment.TotalPrice);
