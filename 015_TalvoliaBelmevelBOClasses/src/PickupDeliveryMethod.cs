@@ -3,6 +3,7 @@ using System.Collections;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.Common;
 using Talvolia.Belmevel.Configuration;
+using Talvolia.Belmevel.Exceptions;
 using Talvolia.Belmevel.Serialization;
 
 namespace Talvolia.Belmevel.BO.Classes
@@ -131,8 +132,15 @@ namespace Talvolia.Belmevel.BO.Classes
 			}
 		}
 
+		/// <summary>
+		/// A pickup needs the store it is picked up at.
+		/// </summary>
 		public void Validate()
 		{
+			if (_productionLocation == null)
+			{
+				throw new DeliveryMethodNotDefinedException();
+			}
 		}
 		#endregion
 	}

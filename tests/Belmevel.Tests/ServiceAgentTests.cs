@@ -98,6 +98,15 @@ namespace Talvolia.Belmevel.Tests
 		}
 
 		[Fact]
+		public void PickupWithoutAStoreIsRefusedBeforePricing()
+		{
+			Order order = PickupOrder("TX", 1);
+			((IShipment)order.Shipments[0]).CurrentDeliveryMethod.ProductionLocation = null;
+
+			Assert.Throws<Talvolia.Belmevel.Exceptions.DeliveryMethodNotDefinedException>(() => new Pricer().Price(order, null, false, new CancelObject()));
+		}
+
+		[Fact]
 		public void OrderUnderTheMinimumIsReportedToThePricersCaller()
 		{
 			Assert.IsType<Talvolia.Belmevel.Exceptions.MinimumOrderAmountNotMet>(Priced(PickupOrder("CA", 1)).Exception);
