@@ -18,23 +18,23 @@
         </table>
         <xsl:if test="$order/PickUp">
           <h3>Pickup: <xsl:value-of select="$order/PickUp"/></h3>
-          <p><xsl:value-of select="$order/PickUpDate"/><xsl:text> </xsl:text><xsl:value-of select="$order/PickUpTime"/><br/>
+          <p><xsl:value-of select="$order/PickUpDate"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickUpTime"/><br/>
           <xsl:value-of select="$order/PickUpLocation"/><br/>
           <xsl:value-of select="$order/PickUpAddress"/><br/>
           <xsl:value-of select="$order/PickUpCityStateZip"/><br/>
-          <xsl:value-of select="$order/PickUpPhone"/><xsl:text> </xsl:text><xsl:value-of select="$order/PickUpEmail"/></p>
-          <p>Picked up by: <xsl:value-of select="$order/PickupByName"/><xsl:text> </xsl:text><xsl:value-of select="$order/PickupByPhone"/><xsl:text> </xsl:text><xsl:value-of select="$order/PickupByEmail"/></p>
+          <xsl:value-of select="$order/PickUpPhone"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickUpEmail"/></p>
+          <p>Picked up by: <xsl:value-of select="$order/PickupByName"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickupByPhone"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickupByEmail"/></p>
         </xsl:if>
         <xsl:if test="$order/Delivery">
           <h3>Delivery: <xsl:value-of select="$order/Delivery"/></h3>
-          <p><xsl:value-of select="$order/DeliveryService"/><xsl:text> </xsl:text><xsl:value-of select="$order/DeliveryServiceDescription"/><br/>
+          <p><xsl:value-of select="$order/DeliveryService"/><xsl:value-of select="' '"/><xsl:value-of select="$order/DeliveryServiceDescription"/><br/>
           Account: <xsl:value-of select="$order/DeliveryAccountNo"/><br/>
-          Sent by: <xsl:value-of select="$order/DeliveryName"/><xsl:text> </xsl:text><xsl:value-of select="$order/DeliveryPhone"/><xsl:text> </xsl:text><xsl:value-of select="$order/DeliveryEmail"/></p>
+          Sent by: <xsl:value-of select="$order/DeliveryName"/><xsl:value-of select="' '"/><xsl:value-of select="$order/DeliveryPhone"/><xsl:value-of select="' '"/><xsl:value-of select="$order/DeliveryEmail"/></p>
           <p>Ship to: <xsl:value-of select="$order/DeliveryRecipientName"/><br/>
           <xsl:value-of select="$order/DeliveryRecipientCompany"/><br/>
           <xsl:value-of select="$order/DeliveryRecipientAddress"/><br/>
           <xsl:value-of select="$order/DeliveryRecipientCityStateZip"/><br/>
-          <xsl:value-of select="$order/DeliveryRecipientPhone"/><xsl:text> </xsl:text><xsl:value-of select="$order/DeliveryRecipientIsBusiness"/></p>
+          <xsl:value-of select="$order/DeliveryRecipientPhone"/><xsl:value-of select="' '"/><xsl:value-of select="$order/DeliveryRecipientIsBusiness"/></p>
         </xsl:if>
         <table cellpadding="2">
           <tr><td>Order</td><td align="right"><xsl:value-of select="$order/PriceOrder"/></td></tr>
@@ -46,7 +46,7 @@
         </table>
         <h3>Payment: <xsl:value-of select="$order/BillingMethod"/></h3>
         <xsl:if test="$order/ShowBillingInfo = 'true'">
-          <p><xsl:value-of select="$order/BillingCardNo"/><xsl:text> </xsl:text><xsl:value-of select="$order/BillingExpiration"/><br/>
+          <p><xsl:value-of select="$order/BillingCardNo"/><xsl:value-of select="' '"/><xsl:value-of select="$order/BillingExpiration"/><br/>
           <xsl:value-of select="$order/BillingName"/><br/>
           <xsl:value-of select="$order/BillingCompany"/><br/>
           <xsl:value-of select="$order/BillingAddress"/><br/>
