@@ -198,9 +198,7 @@ namespace Talvolia.Belmevel.GUI
 			{
 				lbBillingAddressMultiline.Text = GUIFormat.MultilineAddress(billing.ContactInfo,
 					ContactField.AddressStreetAddress,
-					ContactField.AddressCity,
-					ContactField.AddressState,
-					ContactField.AddressPostalCode);
+					ContactField.CityStateZip);
 												  }
 			else
 			{

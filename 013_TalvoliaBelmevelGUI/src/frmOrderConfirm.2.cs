@@ -276,7 +276,7 @@ namespace Talvolia.Belmevel.GUI
 			// one would move the other.
 			cbMRUPickupByName.DataSource = this.listMRUNames.Clone();
 			this.lbPickupByContactInfo.Text = GUIFormat.MultilineAddress(Shipment.Recipient,
-				ContactField.FirstName, ContactField.Zip, ContactField.Phone);
+				ContactField.Name, ContactField.Phone, ContactField.Email);
 
 			cbMRULocation.DataSource = new ArrayList(this._mruCatalog.GetMRUList(TalvoliaProductionLocation.MRUTYPEKEY));
 			this.UpdateLocationData();
@@ -306,7 +306,7 @@ namespace Talvolia.Belmevel.GUI
 			this.tbShipToZipPlus4.Validated		+= new EventHandler(this.tbNumericOnlyField_Validated);
 
 			this.lbShipToAddressMultiLine.Text = GUIFormat.MultilineAddress(Shipment.Recipient,
-				ContactField.FirstName, ContactField.LastName, ContactField.Address1, ContactField.Address2, ContactField.City, ContactField.Zip, ContactField.Phone);
+				ContactField.Name, ContactField.Company, ContactField.Address1, ContactField.Address2, ContactField.CityStateZip, ContactField.Phone, ContactField.Email);
 
 			// Prefer a recipient that already has a name; otherwise fall back to the most recent
 			// MRU contact. With neither, the fields keep their current text.
@@ -317,13 +317,12 @@ namespace Talvolia.Belmevel.GUI
 
 			this.ApplyDeliveryType(Shipment.ShippingType);
 
-			Binding bind = this.lbCostOrderValue.DataBindings.Add("Text", this.Shipment, "PrintPrice.PrintPrice");
-			bind.Format += new ConvertEventHandler(this.b_FormatPriceSpace);	// automatic appliance of formatting rule
+			// PrintPrice and DeliveryPrice implement these amounts explicitly, which Mono's binding
+			// cannot reach; they are written here and again by PriceComplete.
+			this.lbCostOrderValue.Text = this.FormatPrice(Shipment.PrintPrice.PrintPrice);
+			this.lbCostShippingValue.Text = this.FormatPrice(Shipment.DeliveryPrice.DeliveryPrice);
 
-			bind = this.lbCostShippingValue.DataBindings.Add("Text", this.Shipment, "DeliveryPrice.DeliveryPrice");
-			bind.Format += new ConvertEventHandler(this.b_FormatPriceSpace);	// automatic appliance of formatting rule
-
-			bind = this.lbCostTaxValue.DataBindings.Add("Text", this, "FilterCalcTax");
+			Binding bind = this.lbCostTaxValue.DataBindings.Add("Text", this, "FilterCalcTax");
 			bind.Format += new ConvertEventHandler(this.b_FormatPriceSpace);	// automatic appliance of formatting rule
 
 			bind = this.labelTotalValue.DataBindings.Add("Text", this, "FilterTotalValue");
