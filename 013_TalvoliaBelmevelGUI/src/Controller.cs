@@ -171,6 +171,7 @@ namespace Talvolia.Belmevel.GUI
 			appDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
 			_ordersCatalog = new OrdersCatalog();
+			_ordersCatalog.LoadFromPermanentFile();
 			MRUCatalog mru = MRUCatalog.Instance; //initialize
 		}
 		#endregion

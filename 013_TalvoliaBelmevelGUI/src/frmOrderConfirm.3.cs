@@ -345,9 +345,13 @@ namespace Talvolia.Belmevel.GUI
 			}
 
 			// Only exactly 100 is treated as finished; a value just below 100 only updates the
-			// status text.
+			// status text. Once placed, the wait dialog is closed and the order reported after its
+			// modal loop has ended, so the confirmation the dialog held disabled can be closed.
 			if( 100.0 == args.PercentComplete )
-				this.OnOrderPlaced();
+			{
+				placeStatusDialog.Close();
+				this.BeginInvoke( new MethodInvoker(this.OnOrderPlaced) );
+			}
 			else
 			{
 				string progressText = MessagesText.GetText("PLACER_STATUS")  + "  " +
