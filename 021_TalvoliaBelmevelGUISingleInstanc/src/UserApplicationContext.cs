@@ -122,6 +122,7 @@ namespace Talvolia.Belmevel.GUI.SingleInstanceFramework
 
 		#region Private Single-instance code.
 		private static Mutex SingleInstance;
+		private static System.IO.FileStream SingleInstanceLock;
 		private static readonly string UniqueIdentifier;
 
 		static UserApplicationContext()
@@ -232,9 +233,16 @@ namespace Talvolia.Belmevel.GUI.SingleInstanceFramework
 		public static int Run(string[] args, Type userApplicationType)
 		{
 			SingleInstance = new Mutex(false, UniqueIdentifier);
+			// Mono keeps a named mutex to its own process, so a lock on the user's file of the same
+			// name tells the other processes too.
+			SingleInstanceLock = new System.IO.FileStream(System.IO.Path.Combine(Application.UserAppDataPath, UniqueIdentifier),
+				System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+			bool alone = SingleInstance.WaitOne(1, true);
+			try { SingleInstanceLock.Lock(0, 1); }
+			catch (System.IO.IOException) { alone = false; }
 
 			// verify that the mutex is not already owned
-			if ( !SingleInstance.WaitOne(1, true) )
+			if ( !alone )
 			{
 				// not alone ! 
 				
