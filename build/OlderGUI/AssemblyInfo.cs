@@ -1,0 +1,2 @@
+// OlderGuiTests drive the Controller and its startup arguments, which are internal.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Belmevel.Tests")]

@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Talvolia.Belmevel.BO.Classes;
+using Talvolia.Belmevel.BO.Interfaces;
+using Talvolia.Belmevel.Configuration;
+using Talvolia.Belmevel.GUI;
+using Talvolia.Belmevel.GUI.SingleInstanceFramework;
+using Xunit;
+
+namespace Talvolia.Belmevel.Tests
+{
+	// The older single-document GUI of folder 013, driven through its Controller as SingleInstance starts it.
+	// The test config is offline (no detection address answers).
+	[Collection("OrderManager")]
+	public class OlderGuiTests : IDisposable
+	{
+		System.Collections.Generic.List<Controller> _controllers = new System.Collections.Generic.List<Controller>();
+		Timer _answer = new Timer();
+		System.Collections.Generic.List<Type> _answered = new System.Collections.Generic.List<Type>();
+
+		public OlderGuiTests()
+		{
+			foreach (string file in Directory.GetFiles(ConfigurationSettings.UserBaseSavePath, "FPK_*.order.xml"))
+				File.Delete(file);
+			// Message boxes and the thank-you dialog are answered as they open, as a user would.
+			_answer.Interval = 300;
+			_answer.Tick += delegate
+			{
+				foreach (Form form in new ArrayList(Application.OpenForms))
+					if (form.Modal)
+					{
+						_answered.Add(form.GetType());
+						form.Close();
+					}
+			};
+			_answer.Start();
+		}
+
+		public void Dispose()
+		{
+			_answer.Stop();
+			foreach (Form form in new ArrayList(Application.OpenForms))
+				form.Dispose();
+			foreach (Controller controller in _controllers)
+				controller.Dispose();
+		}
+
+		static string WritePdf(int pages)
+		{
+			StringBuilder pdf = new StringBuilder("%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n");
+			pdf.AppendFormat("2 0 obj << /Type /Pages /Count {0} /MediaBox [0 0 612 792] >> endobj\n", pages);
+			for (int page = 0; page < pages; page++)
+				pdf.AppendFormat("{0} 0 obj << /Type /Page /Parent 2 0 R >> endobj\n", page + 3);
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+			File.WriteAllText(path, pdf.Append("%%EOF\n").ToString());
+			return path;
+		}
+
+		Controller Start(params string[] args)
+		{
+			Controller controller = new Controller(new GUIStartupArguments(new StartupArgumentsEventArgs(args, true)));
+			_controllers.Add(controller);
+			controller.ShowOrder();
+			Application.DoEvents();
+			return controller;
+		}
+
+		static T Open<T>() where T : Form
+		{
+			foreach (Form form in Application.OpenForms)
+				if (form is T && !form.IsDisposed)
+					return (T)form;
+			return null;
+		}
+
+		static void Call(object target, string method, params object[] args)
+		{
+			target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+		}
+
+		static void Pump(Func<bool> done)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; )
+				Application.DoEvents();
+		}
+
+		// Saves an order as the options window does when OK is pressed offline.
+		string SaveOrder(int copies)
+		{
+			Controller controller = Start(WritePdf(2), "-OLetter", "-N" + copies);
+			frmDocProperties options = Open<frmDocProperties>();
+			Call(controller, "dlg_OKClicked", options, EventArgs.Empty);
+			return options.Order.OrderID;
+		}
+
+		[Fact]
+		public void ADocumentOpensWithItsCopiesAndEstimateAndOfflineOkSavesTheOrder()
+		{
+			Controller controller = Start(WritePdf(2), "-OReport", "-N3");
+			frmDocProperties options = Open<frmDocProperties>();
+
+			Assert.Equal(3, options.SelectedNumCopies);
+			Assert.Equal(3.54m, options.Shipment.EstimatedPrintPrice.EstimatedPrintingCost);
+
+			Call(controller, "dlg_OKClicked", options, EventArgs.Empty);
+			OrdersCatalog saved = new OrdersCatalog();
+			saved.LoadFromPermanentFile();
+
+			Assert.Equal(3, ((IShipmentItem)((IShipment)saved[options.Order.OrderID].Shipments[0]).ShipmentItems[0]).NumCopies);
+			Assert.True(controller.IsReadyToExit);
+		}
+
+		[Fact]
+		public void ASavedOrderKeyOpensItsConfirmation()
+		{
+			string orderID = SaveOrder(4);
+
+			Start("-g:" + orderID);
+
+			Assert.Equal(orderID, Open<frmOrderConfirm>().Order.OrderID);
+		}
+
+		[Fact]
+		public void APlacedOrderClosesTheConfirmationShowsTheThankYouAndLeavesTheCatalog()
+		{
+			string orderID = SaveOrder(4);
+			Controller controller = Start("-g:" + orderID);
+			frmOrderConfirm confirmation = Open<frmOrderConfirm>();
+			UploadStatusEventArgs placed = new UploadStatusEventArgs();
+			placed.PercentComplete = 100.0;
+
+			// The placer reports the order placed while the wait dialog is up.
+			confirmation.BeginInvoke(new MethodInvoker(delegate { Call(confirmation, "UploadStatusChanged", this, placed); }));
+			((dlgStatus)typeof(frmOrderConfirm).GetField("placeStatusDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(confirmation)).ShowWait(confirmation, "", false);
+			Pump(() => controller.IsReadyToExit);
+			OrdersCatalog saved = new OrdersCatalog();
+			saved.LoadFromPermanentFile();
+
+			Assert.Contains(typeof(dlgThankYou), _answered);
+			Assert.True(confirmation.IsDisposed);
+			Assert.Null(saved[orderID]);
+		}
+
+		[Fact]
+		public void ASecondStartForTheSameDocumentGoesToItsOpenWindow()
+		{
+			Controller controller = Start(WritePdf(1), "-OReport");
+
+			controller.ReceiveDuplicate(new GUIStartupArguments(new StartupArgumentsEventArgs(new string[] { WritePdf(1), "-OReport", "-N2" }, false)));
+
+			int windows = 0;
+			foreach (Form form in Application.OpenForms)
+				if (form is frmDocProperties && !form.IsDisposed)
+					windows++;
+			Assert.Equal(1, windows);
+		}
+	}
+}
