@@ -454,6 +454,7 @@ namespace Talvolia.Belmevel.GUI
 
 				dlgThankYou thankYouDlg = new dlgThankYou(order);
 				thankYouDlg.Closed += new EventHandler(dlg_Closed);
+				_formCount++;
 				thankYouDlg.ShowDialog();
 			}
 			catch(Exception ex)

@@ -30,6 +30,7 @@ namespace Talvolia.Belmevel.GUI
 		internal SingleInstance()
 		{
 			StartupArguments += new StartupArgumentsEventHandler(SingleInstance_StartupArguments);
+			_mainThread = System.Threading.SynchronizationContext.Current;
 		}
 
 		#endregion
@@ -40,6 +41,10 @@ namespace Talvolia.Belmevel.GUI
 		//Key is the "source document id" and value is the Controller.
 		//static because this is an n-to-1 controller-SingleInstance relationship
 		private static Hashtable _controllers;
+
+		// The main thread, whose message loop the application's exit ends; the controllers finish on
+		// their own threads.
+		private static System.Threading.SynchronizationContext _mainThread;
 
 		#endregion
 
@@ -197,7 +202,7 @@ namespace Talvolia.Belmevel.GUI
 			// The application exits only after every controller has been removed.
 			if (_controllers != null && _controllers.Count <= 0)
 			{
-				Application.Exit();
+				_mainThread.Post(delegate { Application.Exit(); }, null);
 			}
 		}
 
