@@ -171,6 +171,7 @@ namespace Talvolia.Belmevel.GUI
 			appDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
 			_ordersCatalog = new OrdersCatalog();
+			_ordersCatalog.LoadFromPermanentFile();
 			MRUCatalog mru = MRUCatalog.Instance; //initialize
 		}
 		#endregion
@@ -453,6 +454,7 @@ namespace Talvolia.Belmevel.GUI
 
 				dlgThankYou thankYouDlg = new dlgThankYou(order);
 				thankYouDlg.Closed += new EventHandler(dlg_Closed);
+				_formCount++;
 				thankYouDlg.ShowDialog();
 			}
 			catch(Exception ex)
