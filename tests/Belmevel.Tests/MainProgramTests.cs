@@ -51,7 +51,7 @@ namespace Talvolia.Belmevel.Tests
 		{
 			OrderManager.Instance.CreateOrder();
 			Document document = new Document();
-			document.AddNewContent(QueueTests.WritePdf(3)).Name = "Report";
+			document.AddNewContent(BusinessObjectTests.WritePdf(3)).Name = "Report";
 			OrderManager.Instance.Shipment.AddNewShipmentItem(document).NumCopies = copies;
 		}
 
@@ -112,7 +112,7 @@ namespace Talvolia.Belmevel.Tests
 			OrderManager.Instance.CreateOrder();
 			string orderId = OrderManager.Instance.Order.OrderID;
 
-			string shown = Answered(DialogResult.OK, () => controller.Run(new string[] { QueueTests.WritePdf(2), "-OReport" }));
+			string shown = Answered(DialogResult.OK, () => controller.Run(new string[] { BusinessObjectTests.WritePdf(2), "-OReport" }));
 
 			Assert.NotNull(shown);
 			Assert.Equal(orderId, OrderManager.Instance.Order.OrderID);

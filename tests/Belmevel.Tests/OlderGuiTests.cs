@@ -49,17 +49,6 @@ namespace Talvolia.Belmevel.Tests
 				controller.Dispose();
 		}
 
-		static string WritePdf(int pages)
-		{
-			StringBuilder pdf = new StringBuilder("%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n");
-			pdf.AppendFormat("2 0 obj << /Type /Pages /Count {0} /MediaBox [0 0 612 792] >> endobj\n", pages);
-			for (int page = 0; page < pages; page++)
-				pdf.AppendFormat("{0} 0 obj << /Type /Page /Parent 2 0 R >> endobj\n", page + 3);
-			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-			File.WriteAllText(path, pdf.Append("%%EOF\n").ToString());
-			return path;
-		}
-
 		Controller Start(params string[] args)
 		{
 			Controller controller = new Controller(new GUIStartupArguments(new StartupArgumentsEventArgs(args, true)));
@@ -91,7 +80,7 @@ namespace Talvolia.Belmevel.Tests
 		// Saves an order as the options window does when OK is pressed offline.
 		string SaveOrder(int copies)
 		{
-			Controller controller = Start(WritePdf(2), "-OLetter", "-N" + copies);
+			Controller controller = Start(BusinessObjectTests.WritePdf(2), "-OLetter", "-N" + copies);
 			frmDocProperties options = Open<frmDocProperties>();
 			Call(controller, "dlg_OKClicked", options, EventArgs.Empty);
 			return options.Order.OrderID;
@@ -100,7 +89,7 @@ namespace Talvolia.Belmevel.Tests
 		[Fact]
 		public void ADocumentOpensWithItsCopiesAndEstimateAndOfflineOkSavesTheOrder()
 		{
-			Controller controller = Start(WritePdf(2), "-OReport", "-N3");
+			Controller controller = Start(BusinessObjectTests.WritePdf(2), "-OReport", "-N3");
 			frmDocProperties options = Open<frmDocProperties>();
 
 			Assert.Equal(3, options.SelectedNumCopies);
@@ -148,9 +137,9 @@ namespace Talvolia.Belmevel.Tests
 		[Fact]
 		public void ASecondStartForTheSameDocumentGoesToItsOpenWindow()
 		{
-			Controller controller = Start(WritePdf(1), "-OReport");
+			Controller controller = Start(BusinessObjectTests.WritePdf(1), "-OReport");
 
-			controller.ReceiveDuplicate(new GUIStartupArguments(new StartupArgumentsEventArgs(new string[] { WritePdf(1), "-OReport", "-N2" }, false)));
+			controller.ReceiveDuplicate(new GUIStartupArguments(new StartupArgumentsEventArgs(new string[] { BusinessObjectTests.WritePdf(1), "-OReport", "-N2" }, false)));
 
 			int windows = 0;
 			foreach (Form form in Application.OpenForms)
