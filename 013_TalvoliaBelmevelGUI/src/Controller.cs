@@ -301,7 +301,14 @@ namespace Talvolia.Belmevel.GUI
 
 		private void ProcessReadyToExit()
 		{
-			this.ExitThread();
+			// Mono posts the quit to the main form's window, or without one to the main thread's loop:
+			// a window made on this thread takes it to this thread's own loop, which then ends.
+			using(Form quitWindow = new Form())
+			{
+				IntPtr handle = quitWindow.Handle;
+				MainForm = quitWindow;
+				this.ExitThread();
+			}
 		}
 
 		private void ExitIfReady()

@@ -41,9 +41,6 @@ namespace Talvolia.Belmevel.GUI
 			// Each controller gets its own thread and its own message loop.
 			Thread t = new Thread(new ThreadStart(Launch));
 			t.SetApartmentState(ApartmentState.STA);
-			// The process ends with the main message loop, not held open by a controller thread
-			// whose loop missed its quit (Mono posts a quit without a main form to the main thread).
-			t.IsBackground = true;
 			t.Start();
 		}
 
