@@ -301,12 +301,15 @@ namespace Talvolia.Belmevel.GUI
 
 		private void ProcessReadyToExit()
 		{
-			// Mono posts the quit to the main form's window, or without one to the main thread's loop:
-			// a window made on this thread takes it to this thread's own loop, which then ends.
+			// Mono posts the quit to the window of the running loop's main form, or without one to the
+			// main thread's loop: a window made on this thread takes it to this thread's own loop.
+			// Application.ExitThread posts it also from a modal dialog's loop (an order reported
+			// placed while the wait dialog shows), where the context's own ExitThread posts none.
 			using(Form quitWindow = new Form())
 			{
 				IntPtr handle = quitWindow.Handle;
 				MainForm = quitWindow;
+				Application.ExitThread();
 				this.ExitThread();
 			}
 		}

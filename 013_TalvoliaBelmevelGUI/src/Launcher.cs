@@ -64,8 +64,10 @@ namespace Talvolia.Belmevel.GUI
 				//
 				_controller.ShowOrder();
 
-				// Main message loop
-				Application.Run(_controller);
+				// Main message loop, unless showing the order already ended the controller (a saved
+				// order that is not found).
+				if(!_controller.IsReadyToExit)
+					Application.Run(_controller);
 			}
 
 			Console.WriteLine(GetType().Name + ":  Controller message loop exited.");

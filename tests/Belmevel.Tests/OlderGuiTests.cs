@@ -146,6 +146,25 @@ namespace Talvolia.Belmevel.Tests
 		}
 
 		[Fact]
+		public void AControllerThreadEndsWithItsLastForm()
+		{
+			Controller controller = new Controller(new GUIStartupArguments(new StartupArgumentsEventArgs(new string[] { WritePdf(1), "-OReport" }, true)));
+			_controllers.Add(controller);
+			System.Threading.Thread thread = new System.Threading.Thread(delegate()
+			{
+				controller.ShowOrder();
+				Form options = (Form)typeof(Controller).GetField("_frmDocProps", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controller);
+				options.BeginInvoke(new MethodInvoker(options.Close));
+				Application.Run(controller);
+			});
+			thread.SetApartmentState(System.Threading.ApartmentState.STA);
+
+			thread.Start();
+
+			Assert.True(thread.Join(10000));
+		}
+
+		[Fact]
 		public void ASecondStartForTheSameDocumentGoesToItsOpenWindow()
 		{
 			Controller controller = Start(WritePdf(1), "-OReport");
