@@ -41,9 +41,6 @@ namespace Talvolia.Belmevel.GUI
 			// Each controller gets its own thread and its own message loop.
 			Thread t = new Thread(new ThreadStart(Launch));
 			t.SetApartmentState(ApartmentState.STA);
-			// The process ends with the main message loop, not held open by a controller thread
-			// whose loop missed its quit (Mono posts a quit without a main form to the main thread).
-			t.IsBackground = true;
 			t.Start();
 		}
 
@@ -67,8 +64,10 @@ namespace Talvolia.Belmevel.GUI
 				//
 				_controller.ShowOrder();
 
-				// Main message loop
-				Application.Run(_controller);
+				// Main message loop, unless showing the order already ended the controller (a saved
+				// order that is not found).
+				if(!_controller.IsReadyToExit)
+					Application.Run(_controller);
 			}
 
 			Console.WriteLine(GetType().Name + ":  Controller message loop exited.");
