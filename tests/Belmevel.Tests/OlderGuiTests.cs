@@ -137,7 +137,7 @@ namespace Talvolia.Belmevel.Tests
 		[Fact]
 		public void AControllerThreadEndsWithItsLastForm()
 		{
-			Controller controller = new Controller(new GUIStartupArguments(new StartupArgumentsEventArgs(new string[] { WritePdf(1), "-OReport" }, true)));
+			Controller controller = new Controller(new GUIStartupArguments(new StartupArgumentsEventArgs(new string[] { BusinessObjectTests.WritePdf(1), "-OReport" }, true)));
 			_controllers.Add(controller);
 			System.Threading.Thread thread = new System.Threading.Thread(delegate()
 			{

@@ -27,6 +27,8 @@ namespace Talvolia.Belmevel.Tests
 		{
 			if (_queue != null)
 				_queue.Exit();
+			// Exit posts the program's quit to this thread; take it off the queue before another test runs here.
+			Application.DoEvents();
 		}
 
 		internal static string WritePdf(int pages)
