@@ -529,7 +529,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 				FileInfo codebaseFileInfo = new FileInfo(codebase.LocalPath);
 				proc = new Process();
 				// The queue executable is expected in the same folder as this assembly.
-				proc.StartInfo = new ProcessStartInfo(codebaseFileInfo.Directory.FullName + "\\Talvolia.Belmevel.GUI.Queue.exe");
+				proc.StartInfo = new ProcessStartInfo(Path.Combine(codebaseFileInfo.Directory.FullName, "Talvolia.Belmevel.GUI.Queue.exe"));
 				proc.Start();
 			}
 
@@ -575,6 +575,13 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					// found; FindWindow still may return zero.
 					proc.WaitForInputIdle(8000);
 					IntPtr MainWindow = FindWindow(null, SYSTRAY_WINDOW_TITLE);
+					// Where WaitForInputIdle returns at once (Mono), the window is looked for until
+					// those 8 seconds are up.
+					for (int waited = 0; MainWindow == IntPtr.Zero && waited < 8000; waited += 100)
+					{
+						System.Threading.Thread.Sleep(100);
+						MainWindow = FindWindow(null, SYSTRAY_WINDOW_TITLE);
+					}
 					if (MainWindow != IntPtr.Zero) 
 					{
 						int _wmMessage = RegisterWindowMessage(QueueMessage.ShowInstructions.ToString());
