@@ -398,12 +398,10 @@ namespace Talvolia.Belmevel.GUI.Queue
                 // looked up beside this assembly, under the "MainClientExecutable" setting or
                 // "FPKMain.exe".
                 Uri queueUri = new Uri(Assembly.GetExecutingAssembly().CodeBase);
-                string mainProgram = Path.GetDirectoryName(queueUri.LocalPath);
-                if (!mainProgram.EndsWith("\\"))
-                    mainProgram += "\\";
-                mainProgram += 
+                string mainProgram = Path.Combine(
+                    Path.GetDirectoryName(queueUri.LocalPath),
                     AppSettings.GetAppSetting(
-                    "MainClientExecutable", "FPKMain.exe");
+                    "MainClientExecutable", "FPKMain.exe"));
 
                 Process p = new Process();
                 p.StartInfo = new ProcessStartInfo(mainProgram, args);

@@ -15,5 +15,13 @@ namespace Talvolia.Belmevel.GUI.UserInterface.OrderFlow
 			OrderManager.Instance.LoadFromPermanentFile();
 			base.Activate(controller);
 		}
+
+		/// <summary>
+		/// Started from the queue, there is no preview of a new job to go back to: back to the queue.
+		/// </summary>
+		public override void Back(Controller controller)
+		{
+			controller.ActivateState(controller.ShutdownState);
+		}
 	}
 }
