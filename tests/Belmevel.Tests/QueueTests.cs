@@ -29,7 +29,7 @@ namespace Talvolia.Belmevel.Tests
 				_queue.Exit();
 		}
 
-		static string WritePdf(int pages)
+		internal static string WritePdf(int pages)
 		{
 			StringBuilder pdf = new StringBuilder("%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n");
 			pdf.AppendFormat("2 0 obj << /Type /Pages /Count {0} /MediaBox [0 0 612 792] >> endobj\n", pages);
