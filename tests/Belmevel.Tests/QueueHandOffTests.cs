@@ -47,7 +47,7 @@ namespace Talvolia.Belmevel.Tests
 			foreach (int count in pages)
 			{
 				Document document = new Document();
-				document.AddNewContent(QueueTests.WritePdf(count)).Name = count + " pages";
+				document.AddNewContent(BusinessObjectTests.WritePdf(count)).Name = count + " pages";
 				OrderManager.Instance.Shipment.AddNewShipmentItem(document);
 			}
 		}

@@ -31,17 +31,6 @@ namespace Talvolia.Belmevel.Tests
 			Application.DoEvents();
 		}
 
-		internal static string WritePdf(int pages)
-		{
-			StringBuilder pdf = new StringBuilder("%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n");
-			pdf.AppendFormat("2 0 obj << /Type /Pages /Count {0} /MediaBox [0 0 612 792] >> endobj\n", pages);
-			for (int page = 0; page < pages; page++)
-				pdf.AppendFormat("{0} 0 obj << /Type /Page /Parent 2 0 R >> endobj\n", page + 3);
-			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-			File.WriteAllText(path, pdf.Append("%%EOF\n").ToString());
-			return path;
-		}
-
 		// Queues an order of one job per page count, as the main program leaves it, and starts the queue on it
 		// with another order in memory.
 		string QueueOrder(params int[] pages)
@@ -51,7 +40,7 @@ namespace Talvolia.Belmevel.Tests
 			foreach (int count in pages)
 			{
 				Document document = new Document();
-				document.AddNewContent(WritePdf(count)).Name = count + " pages";
+				document.AddNewContent(BusinessObjectTests.WritePdf(count)).Name = count + " pages";
 				manager.Shipment.AddNewShipmentItem(document);
 			}
 			manager.SaveToPermanentFile(true);
