@@ -32,6 +32,26 @@ namespace Talvolia.Belmevel.Tests
 		}
 
 		[Fact]
+		public void UserFolderIsMadeForANewUserAndTheOrdersCatalogLoadsThere()
+		{
+			string folder = ConfigurationSettings.UserBaseSavePath.TrimEnd(Path.DirectorySeparatorChar);
+			Directory.Move(folder, folder + ".aside");
+			try
+			{
+				Assert.True(Directory.Exists(ConfigurationSettings.UserBaseSavePath));
+				BO.Classes.OrdersCatalog catalog = new BO.Classes.OrdersCatalog();
+				catalog.LoadFromPermanentFile();
+				Assert.Equal(0, catalog.Count);
+			}
+			finally
+			{
+				if (Directory.Exists(folder))
+					Directory.Delete(folder, true);
+				Directory.Move(folder + ".aside", folder);
+			}
+		}
+
+		[Fact]
 		public void UserSettingsAreKeptPerTypeFullName()
 		{
 			string folder = ConfigurationSettings.UserBaseSavePath + "UserSettings";

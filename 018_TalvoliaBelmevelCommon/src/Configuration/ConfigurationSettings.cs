@@ -10,8 +10,8 @@ namespace Talvolia.Belmevel.Configuration
     /// <remarks>
     /// Values come from the program's .config file through AppSettings. The user's folder is
     /// "UserAppDataRelPath" under the user's application data folder (the same key Diagnostics
-    /// uses), or that path itself when it is rooted. Every folder path ends with a separator,
-    /// since callers append file names directly.
+    /// uses), or that path itself when it is rooted; it is made when missing. Every folder path
+    /// ends with a separator, since callers append file names directly.
     /// </remarks>
     public class ConfigurationSettings
     {
@@ -107,6 +107,7 @@ namespace Talvolia.Belmevel.Configuration
             {
                 string strPath = AppSettings.GetAppSetting("UserAppDataRelPath", Path.Combine("Talvolia", "Belmevel"));
                 strPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), strPath);
+                Directory.CreateDirectory(strPath);
                 return strPath + Path.DirectorySeparatorChar;
             }
         }
