@@ -22,6 +22,7 @@ namespace Talvolia.Belmevel.ServiceStandIn
 		private Hashtable deliveryPrices = new Hashtable();
 		private Hashtable taxRates = new Hashtable();
 		private double minimumOrder;
+		private long packingPrice;
 		private int lastOrderNumber;
 
 		/// <summary>
@@ -56,6 +57,8 @@ namespace Talvolia.Belmevel.ServiceStandIn
 					deliveryPrices[f[1] + "|" + f[2]] = Money(f[3]);
 				else if (f[0] == "tax")
 					taxRates[f[1]] = decimal.Parse(f[2], CultureInfo.InvariantCulture);
+				else if (f[0] == "packing")
+					packingPrice = Money(f[1]);
 				else if (f[0] == "minimum")
 					minimumOrder = double.Parse(f[1], CultureInfo.InvariantCulture);
 			}
@@ -111,8 +114,10 @@ namespace Talvolia.Belmevel.ServiceStandIn
 				object delivery = deliveryPrices[shipment.ShippingType + "|" + priority];
 				if (delivery == null)
 					throw new DataValidationException(new string[] { "No delivery of type " + shipment.ShippingType + " with priority " + priority + "." });
-				shipment.DeliveryCostAmount = (long)delivery;
-				shipment.EstThirdPartyDeliveryCostAmount = (long)delivery;
+				// Shipping billed to the user's own courier account is estimated, not charged; packing is.
+				bool ownAccount = shipment.CourierInfo != null && shipment.CourierInfo.AccountNumber != null && shipment.CourierInfo.AccountNumber.Trim().Length > 0;
+				shipment.DeliveryCostAmount = ownAccount ? packingPrice : (long)delivery;
+				shipment.EstThirdPartyDeliveryCostAmount = ownAccount ? (long)delivery : 0;
 			}
 			order.MinimumAllowableOrderAmount = minimumOrder;
 			return order;

@@ -98,6 +98,35 @@ namespace Talvolia.Belmevel.Tests
 		}
 
 		[Fact]
+		public void ShippedOrderIsChargedItsPriorityOrOnlyPackingWhenBilledToTheUsersCourierAccount()
+		{
+			Order order = PickupOrder("TX", 3, 5);
+			IShipment shipment = (IShipment)order.Shipments[0];
+			shipment.ShippingType = ShippingType.Ship;
+			shipment.Recipient.Address.Address1 = "500 Elm St";
+			shipment.Recipient.Address.City = "Dallas";
+			shipment.Recipient.Address.Zip = "75202";
+			foreach (IPriorityType priority in shipment.PriraVikDeliveryMethod.Priority.AvailablePriorityTypes)
+			{
+				if (priority.Name == "STANDARD_OVERNIGHT")
+					shipment.PriraVikDeliveryMethod.Priority = priority;
+			}
+			Assert.Null(Priced(order).Exception);
+			Assert.Equal(14.50m, shipment.DeliveryPrice.DeliveryPrice);
+			Assert.Equal(0m, shipment.DeliveryPrice.EstThirdPartyDeliveryPrice);
+
+			foreach (IPriorityType priority in shipment.PriraVikDeliveryMethod.Priority.AvailablePriorityTypes)
+			{
+				if (priority.Name == "GROUND")
+					shipment.PriraVikDeliveryMethod.Priority = priority;
+			}
+			shipment.PriraVikDeliveryMethod.AccountNumber = "123456789";
+			Assert.Null(Priced(order).Exception);
+			Assert.Equal(3.00m, shipment.DeliveryPrice.DeliveryPrice);
+			Assert.Equal(6.95m, shipment.DeliveryPrice.EstThirdPartyDeliveryPrice);
+		}
+
+		[Fact]
 		public void PickupWithoutAStoreIsRefusedBeforePricing()
 		{
 			Order order = PickupOrder("TX", 1);
