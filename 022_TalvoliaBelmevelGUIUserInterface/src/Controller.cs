@@ -192,6 +192,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			{
 				ShowMustBeOnlineMessage();
 			}
+			Diagnostics.StopTraceLogFile();
 		}
 
 		private void InitializeUserConfigurations()
@@ -758,7 +759,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 						if (message.ShouldExit)
 						{
                             MessageBoxUtility.ShowWarning(_activeState.Form, message.Message);
-							Application.Exit();
+							Shutdown();
 							return;
 						}
                         MessageBoxUtility.ShowInformation(_activeState.Form, message.Message);
@@ -770,7 +771,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					// A critical update is always applied and the application exits after the
 					// notice.
 					e.ApplyUpdate = true;
-					Application.Exit();
+					Shutdown();
 					
 					return;
 				}
@@ -785,6 +786,19 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 					}            		
 				}
 			}
+		}
+
+		/// <summary>
+		/// Ends the program through the shutdown state, as Cancel then Yes does: the active form
+		/// is let close without asking whether to cancel the order.
+		/// </summary>
+		private void Shutdown()
+		{
+			if (_activeState.Form != null)
+			{
+				_activeState.Form.DialogResult = DialogResult.OK;
+			}
+			ActivateState(ShutdownState);
 		}
 
 		/// <summary>

@@ -101,6 +101,10 @@ namespace Talvolia.Belmevel.Tests
 			Assert.Equal("Bob Ray", OrderManager.Instance.Shipment.Recipient.FullName);
 			Assert.Equal(2, OrderManager.Instance.GetShipmentItem(0).NumCopies);
 			Assert.True(OrderManager.Instance.Shipment.TotalPrice > 0);
+			string page = new Talvolia.Belmevel.GUI.UserInterface.ThankYou.ThankYouPage(OrderManager.Instance.Order).GenerateHTML();
+			Assert.Contains("Delivery: Yes", page);
+			Assert.DoesNotContain("Pickup:", page);
+			Assert.Contains("500 Elm St", page.Substring(page.IndexOf("Payment:")));
 			Click(controller.OrderFlowThankYouState.Form, "btnClose");
 			Assert.Null(controller.OrderFlowThankYouState.Form);
 		}

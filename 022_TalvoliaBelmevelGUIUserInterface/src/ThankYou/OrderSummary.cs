@@ -147,8 +147,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface.ThankYou
 				orderRow.ShowBillingInfo = true;
 				// The month is padded to two digits, e.g. 3 and 2024 give "03 / 2024".
 				orderRow.BillingExpiration = billing.CCExpiration.Month.ToString("00") + " / " + billing.CCExpiration.Year;
-				// Company and address are filled only when the contact info is a ContactInfo.
-				if(billing.ContactInfo is ContactInfo)
+				// Company and address are filled only when the billing contact is a Contact.
+				if(billing.ContactInfo is Contact)
 				{
 					orderRow.BillingCompany = billing.ContactInfo.Company;
 					orderRow.BillingAddress = billing.ContactInfo.Address.Address1;

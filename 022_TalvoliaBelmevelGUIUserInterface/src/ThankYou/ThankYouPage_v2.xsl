@@ -16,7 +16,7 @@
             <tr><td><xsl:value-of select="Name"/></td><td><xsl:value-of select="Copies"/></td><td><xsl:value-of select="Paper"/></td><td><xsl:value-of select="PaperColor"/></td><td><xsl:value-of select="PrintColor"/></td><td><xsl:value-of select="IsDoubleSided"/></td><td><xsl:value-of select="Collate"/></td><td><xsl:value-of select="PaperSize"/></td><td><xsl:value-of select="Binding"/></td><td><xsl:value-of select="FrontCover"/></td><td><xsl:value-of select="BackCover"/></td><td align="right"><xsl:value-of select="Subtotal"/></td></tr>
           </xsl:for-each>
         </table>
-        <xsl:if test="$order/PickUp">
+        <xsl:if test="$order/PickUp = 'Yes'">
           <h3>Pickup: <xsl:value-of select="$order/PickUp"/></h3>
           <p><xsl:value-of select="$order/PickUpDate"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickUpTime"/><br/>
           <xsl:value-of select="$order/PickUpLocation"/><br/>
@@ -25,7 +25,7 @@
           <xsl:value-of select="$order/PickUpPhone"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickUpEmail"/></p>
           <p>Picked up by: <xsl:value-of select="$order/PickupByName"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickupByPhone"/><xsl:value-of select="' '"/><xsl:value-of select="$order/PickupByEmail"/></p>
         </xsl:if>
-        <xsl:if test="$order/Delivery">
+        <xsl:if test="$order/Delivery = 'Yes'">
           <h3>Delivery: <xsl:value-of select="$order/Delivery"/></h3>
           <p><xsl:value-of select="$order/DeliveryService"/><xsl:value-of select="' '"/><xsl:value-of select="$order/DeliveryServiceDescription"/><br/>
           Account: <xsl:value-of select="$order/DeliveryAccountNo"/><br/>
