@@ -87,7 +87,7 @@ namespace Talvolia.Belmevel.Tests
 		}
 
 		[Fact]
-		public void ADocumentOpensWithItsCopiesAndEstimateAndOfflineOkSavesTheOrder()
+		public void ADocumentOpensWithItsCopiesAndEstimateAndOfflineOkSavesTheOrderTheQueueLists()
 		{
 			Controller controller = Start(BusinessObjectTests.WritePdf(2), "-OReport", "-N3");
 			frmDocProperties options = Open<frmDocProperties>();
@@ -101,6 +101,21 @@ namespace Talvolia.Belmevel.Tests
 
 			Assert.Equal(3, ((IShipmentItem)((IShipment)saved[options.Order.OrderID].Shipments[0]).ShipmentItems[0]).NumCopies);
 			Assert.True(controller.IsReadyToExit);
+
+			// The queue the offline OK starts lists the saved job with its estimate.
+			OrderManager.Instance.CreateOrder();
+			Talvolia.Belmevel.GUI.Queue.QueueComponent queue = new Talvolia.Belmevel.GUI.Queue.QueueComponent();
+			try
+			{
+				Assert.True(queue.LoadQueue());
+				Assert.Equal(options.Order.OrderID, OrderManager.Instance.Order.OrderID);
+				Assert.Equal(3.54m, OrderManager.Instance.Shipment.EstimatedPrintPrice.EstimatedTotalCost);
+			}
+			finally
+			{
+				queue.Exit();
+				Application.DoEvents();
+			}
 		}
 
 		[Fact]
