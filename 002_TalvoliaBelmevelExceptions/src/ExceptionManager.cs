@@ -21,7 +21,6 @@ namespace Talvolia.Belmevel.Exceptions
 			Diagnostics.LogException(exception, typeof(ExceptionManager).FullName);
 			try
 			{
-				Directory.CreateDirectory(ConfigurationSettings.UserBaseSavePath);
 				File.AppendAllText(ConfigurationSettings.UserBaseSavePath + LOG_FILE_NAME,
 					DateTime.Now.ToString("s") + "  " + exception.ToString() + Environment.NewLine);
 			}

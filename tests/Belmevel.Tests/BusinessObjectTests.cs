@@ -131,7 +131,6 @@ namespace Talvolia.Belmevel.Tests
 			string config = Path.GetTempFileName();
 			File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
 				.Replace("\"IsPrivateInstall\" value=\"false\"", "\"IsPrivateInstall\" value=\"true\""));
-			Directory.CreateDirectory(ConfigurationSettings.UserBaseSavePath);
 			File.Delete(ConfigurationSettings.UserBaseSavePath + "mrus.xml");
 
 			Assert.Equal(new[] { "Store (0042)" }, StartAndAddStore(config, "0042"));

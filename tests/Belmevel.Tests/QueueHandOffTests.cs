@@ -20,7 +20,7 @@ namespace Talvolia.Belmevel.Tests
 	{
 		public QueueHandOffTests()
 		{
-			foreach (string file in Directory.GetFiles(Directory.CreateDirectory(Talvolia.Belmevel.Configuration.ConfigurationSettings.UserBaseSavePath).FullName, "FPK_*.order.xml"))
+			foreach (string file in Directory.GetFiles(Talvolia.Belmevel.Configuration.ConfigurationSettings.UserBaseSavePath, "FPK_*.order.xml"))
 				File.Delete(file);
 			// The queue is there on a private install only. The pickup hours are the program's own (all day): the
 			// delivery screen preselects the next hour, which the test host's 9 to 6 leaves out from 6:00 to 8:00.

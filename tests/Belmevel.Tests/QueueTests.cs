@@ -19,7 +19,7 @@ namespace Talvolia.Belmevel.Tests
 
 		public QueueTests()
 		{
-			foreach (string file in Directory.GetFiles(Directory.CreateDirectory(ConfigurationSettings.UserBaseSavePath).FullName, "FPK_*.order.xml"))
+			foreach (string file in Directory.GetFiles(ConfigurationSettings.UserBaseSavePath, "FPK_*.order.xml"))
 				File.Delete(file);
 		}
 

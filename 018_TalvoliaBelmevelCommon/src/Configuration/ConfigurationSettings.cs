@@ -74,7 +74,6 @@ namespace Talvolia.Belmevel.Configuration
                     else
                     {
                         Guid newGuid = Guid.NewGuid();
-                        Directory.CreateDirectory(UserBaseSavePath);
                         File.WriteAllText(fileName, newGuid.ToString());
                         _updaterIniGuid = newGuid;
                     }
