@@ -43,11 +43,12 @@ namespace Talvolia.Belmevel.Net
 
 		protected virtual void OnConnStatusChanged(ConnStateEventArgs e)
 		{
-			// The field is read twice without a local copy, so a handler removed on another thread
-			// between the check and the call can leave it null here.
-			if (this._connectionStateChanged != null)
+			// The field is read once into a local copy, so a handler removed on another thread
+			// between the check and the call cannot leave it null here.
+			ConnectionStateChangedEventHandler handler = this._connectionStateChanged;
+			if (handler != null)
 			{
-				this._connectionStateChanged(this, e);
+				handler(this, e);
 			}
 		}
 		#endregion
