@@ -406,10 +406,10 @@ namespace Talvolia.Belmevel.Net
 			{
 				string sFormat="{0}.{1}.{2}.{3}";
 				return String.Format(sFormat, 
-					(IP>>24) & 0xFF,
-					(IP>>16) & 0xFF,
+					IP & 0xFF,
 					(IP>>8) & 0xFF,
-					IP & 0xFF);
+					(IP>>16) & 0xFF,
+					(IP>>24) & 0xFF);
 			}
 
 			public IPADDRESSINFO()
@@ -546,7 +546,7 @@ namespace Talvolia.Belmevel.Net
 			// are never processed in the loop body.
 			while (iai.NextPointer!=IntPtr.Zero)
 			{
-				IPAddrString ips=(IPAddrString) Marshal.PtrToStructure(iai.CurrentIPAddress,typeof(IPAddrString));
+				IPAddrString ips=iai.CurrentIPAddress!=IntPtr.Zero ? (IPAddrString) Marshal.PtrToStructure(iai.CurrentIPAddress,typeof(IPAddrString)) : new IPAddrString();
 				string sAdapterName=System.Text.Encoding.UTF8.GetString(iai.AdapterName);
 				string sDescription=System.Text.Encoding.UTF8.GetString(iai.Description);
 				GetAdapterIndex(iai.Index);
@@ -572,15 +572,14 @@ namespace Talvolia.Belmevel.Net
 				// That is why reading begins at Mem+4.
 				int n=Marshal.ReadInt32(Mem);
 				IPAddressInfo=new MIB_IPADDRROW[n];
-				// This pointer arithmetic goes through int, so it assumes addresses that fit in 32
-				// bits.
-				IntPtr asPtr=(IntPtr)((int)Mem+4);
+				// This pointer arithmetic goes through Int64, so it works for any address size.
+				IntPtr asPtr=new IntPtr(Mem.ToInt64()+4);
 				i=0;
 				while (n-- > 0)
 				{
 					MIB_IPADDRROW row=(MIB_IPADDRROW)Marshal.PtrToStructure(asPtr,rt);
 					IPAddressInfo[i++]=row;
-					asPtr=(IntPtr)((int)asPtr+Marshal.SizeOf(rt));
+					asPtr=new IntPtr(asPtr.ToInt64()+Marshal.SizeOf(rt));
 				}
 			}
 			catch
@@ -646,7 +645,7 @@ namespace Talvolia.Belmevel.Net
 				InterfaceInfo.Type=(IPADAPTERTYPES) ie.dwType;
 				InterfaceInfo.Mtu=(int)ie.dwMtu;
 				InterfaceInfo.Speed=(int)ie.dwSpeed;
-				InterfaceInfo.PhysAddr=ab2s(ie.bPhysAddr);
+				InterfaceInfo.PhysAddr=BitConverter.ToString(ie.bPhysAddr, 0, ie.dwPhysAddrLen);
 				InterfaceInfo.AdminStatus=(int)ie.dwAdminStatus;
 				InterfaceInfo.OperStatus=(OPERATIONALSTATUS) ie.dwOperStatus;
 				InterfaceInfo.LastChange=(int)ie.dwLastChange;
@@ -713,12 +712,12 @@ namespace Talvolia.Belmevel.Net
 			}
 
 			ArrayList FastestAdapter=new ArrayList();
-			// Starts at 0, so an adapter can only become the fastest by reporting a positive
-			// speed.
+			// Starts at 0, so an adapter can only become the fastest by reporting a nonzero
+			// speed. Speeds are compared as unsigned values.
 			int FastestSpeed=0;
 			foreach (IPADAPTERINFO ai in ConnectedAdapters)
 			{
-				if (ai.InterfaceInfo.Speed>FastestSpeed)
+				if ((uint)ai.InterfaceInfo.Speed>(uint)FastestSpeed)
 				{
 					FastestSpeed=ai.InterfaceInfo.Speed;
 				}
