@@ -93,12 +93,11 @@ namespace Belmevel.Office
 			applicationObject	= application;
 			addInInstance		= addInInst;
 
-			// When the host loads the add-in at any time other than startup, this runs the
-			// shutdown path straight away. That path removes any buttons this instance holds and
-			// releases the application object.
+			// When the host loads the add-in at any time other than startup, the host does not
+			// raise OnStartupComplete, so the buttons are added here straight away.
 			if(connectMode != Extensibility.ext_ConnectMode.ext_cm_Startup)
 			{
-				OnBeginShutdown(ref custom);
+				OnStartupComplete(ref custom);
 			}
 		}
 		/// <summary>
