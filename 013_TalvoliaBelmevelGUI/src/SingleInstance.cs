@@ -42,6 +42,9 @@ namespace Talvolia.Belmevel.GUI
 		//static because this is an n-to-1 controller-SingleInstance relationship
 		private static Hashtable _controllers;
 
+		//Guards _controllers, which is used from the main thread and from controller threads.
+		private static readonly object _controllersLock = new object();
+
 		// The main thread, whose message loop the application's exit ends; the controllers finish on
 		// their own threads.
 		private static System.Threading.SynchronizationContext _mainThread;
@@ -61,10 +64,11 @@ namespace Talvolia.Belmevel.GUI
 				throw new ArgumentNullException("startupArgs");
 			}
 
+			Controller c;
+			lock (_controllersLock) {
 			if (_controllers == null)
 				_controllers = new Hashtable();
 
-			Controller c;
 			object x;
 			
 			// An entry may hold a Controller or a WeakReference to one. A reference that has been
@@ -86,6 +90,7 @@ namespace Talvolia.Belmevel.GUI
 			}
 			else
 				c = null;
+			}
 
 			if(c == null) {
 				LaunchNewControllerThread (startupArgs);
@@ -106,7 +111,7 @@ namespace Talvolia.Belmevel.GUI
 			Controller c = new Controller(startupArgs);
 			// Hashtable.Add throws on a duplicate key. This is reached only when the existing
 			// entry is missing, dead or not a Controller.
-			_controllers.Add(startupArgs.SourceDocumentID, c);
+			lock (_controllersLock) { _controllers.Add(startupArgs.SourceDocumentID, c); }
 			c.ThreadExit += new EventHandler(handleControllerExit);
 			Launcher l = new Launcher(c);
 			l.LaunchInNewThread();
@@ -171,6 +176,9 @@ namespace Talvolia.Belmevel.GUI
 
 		private static void ExitIfReady()
 		{
+			bool exit;
+			lock (_controllersLock)
+			{
 			if (_controllers != null && _controllers.Count > 0)
 			{
 
@@ -199,8 +207,10 @@ namespace Talvolia.Belmevel.GUI
 					
 
 			}
+			exit = _controllers != null && _controllers.Count <= 0;
+			}
 			// The application exits only after every controller has been removed.
-			if (_controllers != null && _controllers.Count <= 0)
+			if (exit)
 			{
 				_mainThread.Post(delegate { Application.Exit(); }, null);
 			}
