@@ -97,9 +97,12 @@ namespace Talvolia.Belmevel.GUI.ThankYou
 				orderRow.DeliveryTypeDesc = GUIFormat.FormatDeliveryType(shipment.ShippingType);
 
 				// Populate Recipient information
-				orderRow.PickupByName = shipment.Recipient.FullName;
-				orderRow.PickupByPhone = shipment.Recipient.Address.Phone;
-				orderRow.PickupByEmail = shipment.Recipient.Address.Email;
+				if (shipment.Recipient != null)
+				{
+					orderRow.PickupByName = shipment.Recipient.FullName;
+					orderRow.PickupByPhone = shipment.Recipient.Address.Phone;
+					orderRow.PickupByEmail = shipment.Recipient.Address.Email;
+				}
 
 				// Populate Shipment and Production Location Information
 				orderRow.Quantity = shipment.TotalQuantity;
