@@ -213,6 +213,7 @@ namespace Talvolia.Belmevel.GUI
 			// Only managed components are released when disposing; base.Dispose always runs.
 			if(disposing)
 			{
+				SystemEvents.DisplaySettingsChanged -= new EventHandler(SystemEvents_DisplaySettingsChanged);
 				if(components != null)
 				{
 					components.Dispose();
@@ -1124,6 +1125,8 @@ namespace Talvolia.Belmevel.GUI
 				return;
 
 			IContact contact = cbMRUPickupByName.SelectedItem as IContact;
+			if(contact == null)
+				return;
 
 			tbPickupByPhone.Text = Talvolia.Belmevel.GUI.GUIFormat.FormatPhone(contact.Address.Phone);
 			tbPickupByPhoneExt.Text = Talvolia.Belmevel.GUI.GUIFormat.NumericalOnly(contact.Address.Extension);
@@ -1158,6 +1161,8 @@ namespace Talvolia.Belmevel.GUI
 				return;
 
 			IContact contact = cbMRUShipToName.SelectedItem as IContact;
+			if(contact == null)
+				return;
 
 			tbShipToPhone.Text = GUIFormat.FormatPhone(contact.Address.Phone);
 			tbShipToAddress.Text = contact.Address.Address1;
