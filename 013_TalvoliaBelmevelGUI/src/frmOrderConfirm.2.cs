@@ -597,7 +597,8 @@ namespace Talvolia.Belmevel.GUI
 					// the finally block clears it even if a step throws.
 					this._isChangingPickupTime = true;
 
-					this.dtPickupDate.Value = value;
+					if (value != DateTime.MinValue)
+						this.dtPickupDate.Value = value;
 					//PickUPTime
 					if (value == DateTime.MinValue)
 					{
