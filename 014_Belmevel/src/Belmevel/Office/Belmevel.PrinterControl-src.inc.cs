@@ -97,7 +97,10 @@ namespace Belmevel.Office
 			// Same check as when switching, so no call is made when the default never changed.
 			if (this._DefaultPrinterName==this._BelmevelPrinterDriverName)
 				return true;
-			return PrinterControl.Win32.SetDefaultPrinter(this._DefaultPrinterName);
+			bool driverSet = PrinterControl.Win32.SetDefaultPrinter(this._DefaultPrinterName);
+			if (driverSet)
+				PrinterControl.Win32.SendNotifyMessage(Win32.HWND_BROADCAST, Win32.WM_SETTINGCHANGE, 0, 0);
+			return driverSet;
 		}	//	end of ReturnToDefaultDriver() method
 
 		#endregion Public Methods
