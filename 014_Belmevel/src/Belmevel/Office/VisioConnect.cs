@@ -71,15 +71,18 @@ namespace Belmevel.Office {
 			if (ver == "6.0")
 			{
 				PrinterControl  m_printerControl = new PrinterControl();
-				// Printing happens between the switch and the restore, so an exception from Print
-				// skips ReturnToDefaultDriver and leaves the switched driver in place.
+				// Printing happens between the switch and the restore; the restore sits in a finally
+				// block so the default driver returns even when Print throws.
 				m_printerControl.SwitchToTalvoliaDriver();
-				object docVisio = applicationObject.GetType().InvokeMember(
-					"ActiveDocument", BindingFlags.GetProperty, null,
-					applicationObject, null );
-				docVisio.GetType().InvokeMember( "Print", BindingFlags.InvokeMethod, null,
-					docVisio, null );
-				m_printerControl.ReturnToDefaultDriver();
+				try {
+					object docVisio = applicationObject.GetType().InvokeMember(
+						"ActiveDocument", BindingFlags.GetProperty, null,
+						applicationObject, null );
+					docVisio.GetType().InvokeMember( "Print", BindingFlags.InvokeMethod, null,
+						docVisio, null );
+				} finally {
+					m_printerControl.ReturnToDefaultDriver();
+				}
 			}
 			else
 			{
@@ -95,15 +98,18 @@ namespace Belmevel.Office {
 				applicationObject.GetType().InvokeMember( "ActivePrinter",
 					BindingFlags.SetProperty, null, applicationObject, new Object[] { nameEvnezoDriver } );
 
-				object docVisio = applicationObject.GetType().InvokeMember(
-					"ActiveDocument", BindingFlags.GetProperty, null,
-					applicationObject, null );
-				docVisio.GetType().InvokeMember( "Print", BindingFlags.InvokeMethod, null,
-					docVisio, null );
-				// Restores the printer saved above; this runs only when Print returns normally, so
-				// a failed print leaves the Visio session on the configured driver.
-				applicationObject.GetType().InvokeMember( "ActivePrinter",
-					BindingFlags.SetProperty, null, applicationObject, new Object[] { nameDefaultPrinter } );
+				try {
+					object docVisio = applicationObject.GetType().InvokeMember(
+						"ActiveDocument", BindingFlags.GetProperty, null,
+						applicationObject, null );
+					docVisio.GetType().InvokeMember( "Print", BindingFlags.InvokeMethod, null,
+						docVisio, null );
+				} finally {
+					// Restores the printer saved above; this runs in a finally block, so even a
+					// failed print returns the Visio session to its original printer.
+					applicationObject.GetType().InvokeMember( "ActivePrinter",
+						BindingFlags.SetProperty, null, applicationObject, new Object[] { nameDefaultPrinter } );
+				}
 			}
 
 		}
