@@ -134,6 +134,7 @@ namespace Microsoft.MCS.Components
 					{
 						MCSDebug.WriteWarning("Did not find key '{0}' in section '{1}'. Returning default value '{2}'", Key, (BASE_KEY + Path), Default );
 						sRetVal = Default;
+						return sRetVal;
 					}
 				}
 				else
@@ -142,8 +143,8 @@ namespace Microsoft.MCS.Components
 				}
 
                 // Decoding runs only when a section was found, so for a missing section the
-                // default is returned without decoding. If the key was missing, the default itself
-                // is decoded, and an invalid Base64 default gives "".
+                // default is returned without decoding. If the key was missing, the default is
+                // also returned without decoding.
                 if (IsEncrypted && _configSection != null)
                     return MCSConfig.Decrypt(sRetVal);
                 else
@@ -167,16 +168,16 @@ namespace Microsoft.MCS.Components
 		/// The function returns (null), if the given section/path is not found.</returns>
         public static NameValueCollection GetAllSettings(string Path)
         {
-			// Unlike GetSetting, a leading "/" is added, so "a/b" and "/a/b" name the same
-			// section.
+			// A leading "/" is removed, so "a/b" and "/a/b" name the same section as in
+			// GetSetting.
 			if (Path == string.Empty || Path == null)
 			{
 				MCSDebug.WriteError("Path is null or empty");
 				return null;
 			}
             
-			if(!Path.StartsWith("/")){
-				Path = "/" + Path;
+			if(Path.StartsWith("/")){
+				Path = Path.Substring(1);
 			}
 
 			object obj = null;
