@@ -139,19 +139,30 @@ namespace Talvolia.Belmevel.BO.Classes
 			int intFileOrderID = GetFileOrderIDNum( e.Name );
 			if ( ! mcolOrders.Contains( intFileOrderID ) )
 			{
-				AddFromFile( e.FullPath );
-
 				Order objOrder;
-				if ( mcolOrders.Contains( intFileOrderID ) )
+				try
 				{
-					objOrder = (Order) mcolOrders[intFileOrderID];
+					AddFromFile( e.FullPath );
+
+					if ( mcolOrders.Contains( intFileOrderID ) )
+					{
+						objOrder = (Order) mcolOrders[intFileOrderID];
+					}
+					else
+					{
+						// AddFromFile adds every Order found in the file under its own ID hash; if
+						// none of them hashes to the number in the file name, the key is still absent
+						// here; this and any load failure are traced below, not thrown on the watcher's
+						// event thread.
+						throw new Exception("Failed to load Order information from the newly detected serialized order file.");
+					}
 				}
-				else
+				catch (Exception exGeneric)
 				{
-					// AddFromFile adds every Order found in the file under its own ID hash; if
-					// none of them hashes to the number in the file name, the key is still absent
-					// here and this throws on the watcher's event thread.
-					throw new Exception("Failed to load Order information from the newly detected serialized order file.");
+					string strMessage =	this.GetType().Name + " object failed to load order file \"" + e.FullPath + "\"." +
+						"  Exception:  " + exGeneric.GetType().FullName + " - " + exGeneric.Message;
+					System.Diagnostics.Trace.WriteLine( strMessage );
+					return;
 				}
 
 				if ( OrderFileSaved != null )
@@ -387,11 +398,14 @@ namespace Talvolia.Belmevel.BO.Classes
 			int intOrderIDNumeric		= OrderIDNumeric(order.OrderID);
 			// Removing first makes a repeat save of the same order replace the cached object
 			// instead of throwing on a duplicate key.
-			if (mcolOrders.ContainsKey(intOrderIDNumeric))
+			lock (mcolOrders)
 			{
-				mcolOrders.Remove(intOrderIDNumeric);
+				if (mcolOrders.ContainsKey(intOrderIDNumeric))
+				{
+					mcolOrders.Remove(intOrderIDNumeric);
+				}
+				mcolOrders.Add(intOrderIDNumeric, order);
 			}
-			mcolOrders.Add(intOrderIDNumeric, order);
 			
 			if (file != null)
 			{
@@ -700,7 +714,10 @@ namespace Talvolia.Belmevel.BO.Classes
 			// only traced, never thrown.
 			if (this.Contains( orderID ))
 			{
-				this.mcolOrders.Remove( OrderIDNumeric( orderID ) );
+				lock (mcolOrders)
+				{
+					this.mcolOrders.Remove( OrderIDNumeric( orderID ) );
+				}
 			}
 		}
 		
@@ -729,7 +746,7 @@ namespace Talvolia.Belmevel.BO.Classes
 			}
 			string	strOrderFile		= orderFilePath.LocalPath;
 			string	strDirectory		= System.IO.Path.GetDirectoryName( strOrderFile );
-			Uri		uriDirectory		= new Uri(strDirectory);
+			Uri		uriDirectory		= new Uri(strDirectory + System.IO.Path.DirectorySeparatorChar);
 			int		intOrderIDNum		= GetFileOrderIDNum( strOrderFile );
 			string	strKDFFileName		= GetKDFFileName( intOrderIDNum );
 			Uri		uriKDFFilePath		= new Uri(uriDirectory, strKDFFileName);
@@ -775,7 +792,10 @@ namespace Talvolia.Belmevel.BO.Classes
 			
 			if (mcolOrders != null)
 			{
-				this.mcolOrders.Clear();
+				lock (mcolOrders)
+				{
+					this.mcolOrders.Clear();
+				}
 				// After Dispose the table is null, so any later member call that uses the
 				// catalogue throws NullReferenceException.
 				this.mcolOrders = null;
