@@ -335,7 +335,7 @@ namespace Talvolia.Belmevel.BO.Classes
 		public ColorPrintEnum ColorPrintFlag
 		{
 			get{ return PrintColorType.GetColorPrintEnum(!this.IsBlackAndWhite); }
-			set{ this.IsBlackAndWhite = PrintColorType.GetIsColorPrint(value); }
+			set{ this.IsBlackAndWhite = !PrintColorType.GetIsColorPrint(value); }
 		}
 		#endregion
 		#region IsBlackAndWhite
