@@ -110,7 +110,18 @@ namespace Talvolia.Belmevel.BO.Classes
 			// Values go into a new, detached row of TemplateTable, so the stored array must fit
 			// that table's columns in order.
 			DataRow drwState = TemplateTable.NewRow();
-			drwState.ItemArray = objDataRow.ItemArray;
+			object[] arrValues = objDataRow.ItemArray;
+			if(arrValues != null)
+			{
+				for(int i = 0; i < arrValues.Length; i++)
+				{
+					if(arrValues[i] == null)
+					{
+						arrValues[i] = DBNull.Value;
+					}
+				}
+			}
+			drwState.ItemArray = arrValues;
 			this.StateDataRow = drwState;
 
 		}
@@ -138,6 +149,14 @@ namespace Talvolia.Belmevel.BO.Classes
 				else
 				{
 					_dataColumnValues = sourceDataRow.ItemArray;
+					// DBNull is written as null so the stored string names only allowed types.
+					for(int i = 0; i < _dataColumnValues.Length; i++)
+					{
+						if(_dataColumnValues[i] is DBNull)
+						{
+							_dataColumnValues[i] = null;
+						}
+					}
 				}
 				
 			}
