@@ -113,9 +113,9 @@ namespace Talvolia.Belmevel.BO.Classes{
 				if (value != _estimatedUndiscountedPrintingCost)
 				{
 					_estimatedUndiscountedPrintingCost = value;
-					// EstimatedTotalCost depends on this value, but setting it raises no
-					// total-changed event.
+					// EstimatedTotalCost depends on this value, so a total-changed event follows.
 					OnChangeEvent(this.EstimatedUndiscountedPrintingCostChangedEvent);
+					OnChangeEvent(EstimatedTotalCostChangedEvent);
 				}
 			}
 		}
