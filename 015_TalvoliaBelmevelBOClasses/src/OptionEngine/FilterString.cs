@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.BO.Classes.OptionEngine;
@@ -54,9 +55,9 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			if (ColumnExpression == null || ColumnExpression.Trim() == string.Empty) 
 				throw new System.ArgumentNullException("ColumnExpression");
 
-			// double.ToString uses the current culture, so a comma decimal separator would produce
-			// an expression the filter parser reads differently.
-			string Filter = ColumnExpression.Trim() + " > " + CompareValue.ToString();
+			// The value is formatted with the invariant culture so the filter parser reads the
+			// decimal separator correctly.
+			string Filter = ColumnExpression.Trim() + " > " + CompareValue.ToString(CultureInfo.InvariantCulture);
 			AppendFilter(Filter);
 		}
 
@@ -65,7 +66,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			if (ColumnExpression == null || ColumnExpression.Trim() == string.Empty) 
 				throw new System.ArgumentNullException("ColumnExpression");
 
-			string Filter = ColumnExpression.Trim() + " < " + CompareValue.ToString();
+			string Filter = ColumnExpression.Trim() + " < " + CompareValue.ToString(CultureInfo.InvariantCulture);
 			AppendFilter(Filter);
 		}
 
@@ -99,13 +100,12 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			if (ColumnExpression == null || ColumnExpression.Trim() == string.Empty) 
 				throw new System.ArgumentNullException("ColumnExpression");
 
-			// Both bounds are inclusive. The extra space before the first value does not affect
-			// parsing.
+			// Both bounds are inclusive.
 			string Filter = ColumnExpression.Trim() + 
-				" BETWEEN  " + 
-				GreaterThanOrEqualTo.ToString() + 
-				" AND " +
-				LessThanOrEqualTo.ToString();
+				" >= " + 
+				GreaterThanOrEqualTo.ToString(CultureInfo.InvariantCulture) + 
+				" AND " + ColumnExpression.Trim() + " <= " +
+				LessThanOrEqualTo.ToString(CultureInfo.InvariantCulture);
 			AppendFilter(Filter);
 		}
 
@@ -154,7 +154,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 		{
 			// This concatenates the DataColumn itself, whose ToString gives its expression or
 			// name. A null column is not checked and yields "[] = n".
-			string strFilter = "[" + dtcFilterOn + "] = " + ValueEquals.ToString();
+			string strFilter = "[" + dtcFilterOn + "] = " + ValueEquals.ToString(CultureInfo.InvariantCulture);
 
 			AppendFilter(strFilter);
 		}
