@@ -824,9 +824,9 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
          // The working copy accepts the current, possibly invalid, values as its baseline. Each
          // later RejectChanges then returns to these values, not to the last accepted state.
          IOptionSelectionSet currentCorrected = this.Copy();
-         // AcceptChanges only commits when CheckIsValid passes, so an invalid current state leaves
-         // the working copy's baseline at the last accepted values.
-         currentCorrected.AcceptChanges();
+         // The row is accepted directly, without the validity check, so the working copy's
+         // baseline holds the current values even when they are invalid.
+         ((OptionSelectionSet)currentCorrected)._stateDataRow.AcceptChanges();
 
          //Try resetting front and back covers to fix validity
          currentCorrected.FrontCoverTypeID = CoverTypeEnum.Unspecified;
@@ -1222,6 +1222,8 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
          if (_stateDataRow.RowState != DataRowState.Unchanged)
          {
             _stateDataRow.RejectChanges();
+            // The cover ids may have been rolled back, so the cached combined id is cleared.
+            this._pricingCoverTypeID = CoverTypeEnum.Unspecified;
             OnSettingChanged();
          }
       }
@@ -1282,17 +1284,12 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 
          foreach(System.Reflection.PropertyInfo objProp in objFilterSettings.GetType().GetProperties())
          {
-            // PropertyInfo.GetType() is always the PropertyInfo runtime type, so for an enum type
-            // this test never matches. The loop never returns, and the call throws when
-            // ErrorIfMissing is true.
-            if(objProp.GetType() == OptionsEnumType)
+            // The first property whose declared type is the enum type decides the result.
+            if(objProp.PropertyType == OptionsEnumType)
             {
-               // Here the value is compared as a boxed object with ==, which is a reference
-               // comparison.
-               if(objNoFilterVal == null || objProp.GetValue(objFilterSettings, null) == objNoFilterVal)
-               {
-                  return true;
-               }
+               // The boxed values are compared by value, and the filter is set when the property
+               // does not hold the no-filter value.
+               return objNoFilterVal == null || !objNoFilterVal.Equals(objProp.GetValue(objFilterSettings, null));
             }
          }
          if(ErrorIfMissing)
