@@ -82,9 +82,11 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 			// 6/16/2004:  Removed components in favor of using an XML resource file
  			XmlDocument xmlResFile = ResourceManager.GetLocalXmlResourceFile(OptionsDataFile.XML_FILE_NAME);			
 			// A new data set replaces the old one instead of being merged into it. Only the data
-			// set is replaced; _optionUsageCollection and _optionTableNames keep what they cached
-			// from earlier loads.
+			// set is replaced, and _optionUsageCollection and _optionTableNames are cleared so they
+			// are rebuilt from the new data.
 			_optionsFileDS = new OptionsEngineDS();
+			_optionUsageCollection = null;
+			_optionTableNames = new Hashtable();
 			_optionsFileDS.ReadXml(new XmlNodeReader(xmlResFile.DocumentElement));
 			xmlResFile = null;
 		}
