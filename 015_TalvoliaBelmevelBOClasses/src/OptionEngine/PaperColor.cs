@@ -48,9 +48,9 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine
 		public override string Description
 		{
 			get { 
-				// The null test is on Name, not Description, so a null Description with a set Name
-				// still reaches the Description getter.
-				return _stateDataRow.IsNameNull() ? string.Empty: _stateDataRow.Description; 
+				// The null test is on Description, so a null Description yields an empty string
+				// instead of reaching the Description getter.
+				return _stateDataRow.IsNull("Description") ? string.Empty: _stateDataRow.Description; 
 			}
 		}
 
