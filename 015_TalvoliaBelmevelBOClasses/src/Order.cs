@@ -170,13 +170,16 @@ namespace Talvolia.Belmevel.BO.Classes
 		public void AddShipment (IShipment shipment)
 		{
 			// Validate runs first, so a shipment that throws is never added or subscribed to. This
-			// method does not rebuild the document list.
+			// method then rebuilds the document list.
 			shipment.Validate();
 			_shipments.Add (shipment);
 			
 			// Listen for documents to be added or removed from the shipment
 			shipment.ShipmentItemAdded += new EventHandler (shipment_ShipmentItemAdded);
 			shipment.ShipmentItemRemoved +=new EventHandler (shipment_ShipmentItemRemoved);
+
+			// Shipment list changed, so the document list needs to be reconciled
+			ReconcileDocsList();
 		}
 
 		public IROCollection AvailableDeliveryMethods
