@@ -165,7 +165,7 @@ namespace Talvolia.Belmevel.BO.Classes
 
 			// If the catalog was empty, _order keeps its previous value, and that order's items
 			// are checked instead.
-			if(this.ShipmentItems.Count == 1)
+			if(_order != null && this.ShipmentItems.Count == 1)
 			{
 				// Default rules on opening a saved file
 				IOptionSelectionSet selectionSet = this.GetSelectionSet(0);
