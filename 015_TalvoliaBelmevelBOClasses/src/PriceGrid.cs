@@ -37,9 +37,12 @@ namespace Talvolia.Belmevel.BO.Classes
 		/// <param name="item">The item to remove</param>
 		public void Remove(IPriceGridItem item)
 		{
-			// Only the flat list is changed; the item stays in its SkuCode bucket, so GetPrice can
-			// still return its price after removal.
+			// The item is removed from both the flat list and its SkuCode bucket, so GetPrice no
+			// longer returns its price after removal.
 			innerPriceList.Remove(item);
+			ArrayList skuList = _skuHashtable[item.SkuCode] as ArrayList;
+			if(skuList != null)
+				skuList.Remove(item);
 		}
 
 		/// <summary>
