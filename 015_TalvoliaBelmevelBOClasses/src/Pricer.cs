@@ -158,9 +158,18 @@ namespace Talvolia.Belmevel.BO.Classes
 			{
 				if(System.IO.File.Exists(offlinePricingFile))
 				{
-					IDeserialResultSet resultSet = serializer.DeserialzeFromFile(new Uri(offlinePricingFile));
-					ArrayList priceList = resultSet.ToArrayList(false);
-					pricingGrid = FillPricingList(priceList);
+					try
+					{
+						IDeserialResultSet resultSet = serializer.DeserialzeFromFile(new Uri(offlinePricingFile));
+						ArrayList priceList = resultSet.ToArrayList(false);
+						pricingGrid = FillPricingList(priceList);
+					}
+					catch(Exception fileEx)
+					{
+						ExceptionManager fileManager = new ExceptionManager();
+						fileManager.HandleException(fileEx);
+						pricingGrid = null;
+					}
 				}
 				else
 				{
