@@ -47,14 +47,14 @@ namespace Talvolia.Belmevel.BO.Classes
 			get 
 			{
 				// Zero means no stored total, so the total is computed from its parts. Example:
-				// 100 price, 10 volume, 5 promo, 0 MPP, 8 tax gives 93 when the discounts are
-				// stored as positive amounts.
+				// 100 price, -10 volume, -5 promo, 0 MPP, 8 tax gives 93 when the discounts are
+				// stored as negative amounts.
 				if(_totalPrintPrice == (decimal)0)
 				{
 					// This is a hack, we should really deprecate this property not the rest.
 					// we would need to change the way we save printpriceitems in a printjob.
-					decimal priceTotal = _printPrice - _volumeDiscount -
-						_promoDiscount - _mppDiscount +  _printTax;
+					decimal priceTotal = _printPrice + _volumeDiscount +
+						_promoDiscount + _mppDiscount +  _printTax;
 					return priceTotal;
 				}
 				else
@@ -76,8 +76,8 @@ namespace Talvolia.Belmevel.BO.Classes
 		/// </summary>
 		public decimal PrintSubtotal
 		{
-			// Discounts are added here but subtracted in TotalPrintPrice, so the two agree only if
-			// the discount signs match what each formula expects. Example: 100 price with
+			// Discounts are added here as in TotalPrintPrice, since they are stored as negative
+			// values. Example: 100 price with
 			// discounts -10 and -5 gives a subtotal of 85.
 			get { return ((IPrintPrice)this).PrintPrice + this.VolumeDiscount + this.PromoDiscount + this.MPPDiscount; }
 		}                 
