@@ -255,7 +255,8 @@ namespace Talvolia.Belmevel.GUI.Controls
 
 			// The production location is read through the pickup method even for shipped orders,
 			// cast to IDeliveryMethod.
-			ITalvoliaProductionLocation loc=((IDeliveryMethod)shipment.PickupDeliveryMethod).ProductionLocation;
+			ITalvoliaProductionLocation loc=(shipment.PickupDeliveryMethod!=null)?
+				((IDeliveryMethod)shipment.PickupDeliveryMethod).ProductionLocation:null;
 
 			// With no location the producer labels keep their previous text.
 			if (loc!=null)
