@@ -97,12 +97,12 @@ namespace Talvolia.Belmevel.GUI.Controls
 			decimal estimatedPrintingCost = (estimatedPrintPrice != null) ? estimatedPrintPrice.EstimatedPrintingCost : 0.0M;
 			decimal estimatedBindingCost = (estimatedPrintPrice != null) ? estimatedPrintPrice.EstimatedBindingCost : 0.0M;
 
-			// The second section of the format string prints exactly zero as "TBD". Negative
-			// amounts use the third section, which has no minus sign, so -5 prints as "$5.00".
+			// The third section of the format string prints exactly zero as "TBD". Negative
+			// amounts use the second section, which has no minus sign, so -5 prints as "$5.00".
 			// 1234.5 prints as "$1,234.50".
-			this.lbEstimate.Text = estimatedCost.ToString("$#,###,##0.00;TBD;$#,###,##0.00");
-			this.lbEstimatePrinting.Text = estimatedPrintingCost.ToString("$#,###,##0.00;TBD;$#,###,##0.00");
-			this.lbEstimateBinding.Text = estimatedBindingCost.ToString("$#,###,##0.00;TBD;$#,###,##0.00");
+			this.lbEstimate.Text = estimatedCost.ToString("$#,###,##0.00;$#,###,##0.00;TBD");
+			this.lbEstimatePrinting.Text = estimatedPrintingCost.ToString("$#,###,##0.00;$#,###,##0.00;TBD");
+			this.lbEstimateBinding.Text = estimatedBindingCost.ToString("$#,###,##0.00;$#,###,##0.00;TBD");
 			base.Refresh();
 		}
 
@@ -116,7 +116,7 @@ namespace Talvolia.Belmevel.GUI.Controls
 		{
 			// The bound value must be a decimal, because any other type makes this cast throw.
 			decimal amount = (decimal) e.Value;
-			e.Value = amount.ToString("$#,###,##0.00;TBD;$#,###,##0.00");
+			e.Value = amount.ToString("$#,###,##0.00;$#,###,##0.00;TBD");
 		}
 
 		#region Component Designer generated code
