@@ -224,6 +224,7 @@ namespace Talvolia.Belmevel.GUI.SingleInstanceFramework
 
 		private static readonly string SingletonCommunicatorName ;
 		private static string SingletonCommunicatorUrl;
+		private static SingletonCommunicator m_communicator;
 
 		/// <summary>
 		/// Call from Main() with the UserApplicationContext class
@@ -289,12 +290,13 @@ namespace Talvolia.Belmevel.GUI.SingleInstanceFramework
 			// solid serverside object - default time expire is 5 min set to infinity
 			SingletonCommunicator singetCommu = new SingletonCommunicator();
 			RemotingServices.Marshal(singetCommu, SingletonCommunicatorName);
+			m_communicator = singetCommu;
 
 			// hosting app
 			RemotingConfiguration.ApplicationName = "FPKApplication";
 
 			BinaryServerFormatterSinkProvider formatter = new BinaryServerFormatterSinkProvider();
-			formatter.TypeFilterLevel = TypeFilterLevel.Full;
+			formatter.TypeFilterLevel = TypeFilterLevel.Low;
 
 			Hashtable properties = new Hashtable();
 			properties["port"] = 0;
@@ -322,10 +324,7 @@ namespace Talvolia.Belmevel.GUI.SingleInstanceFramework
 
 		internal static int ProcessRun(string[] args, Type userApplicationType)
 		{
-			SingletonCommunicator singletonCommuToTestExist = 
-				(SingletonCommunicator)RemotingServices.Connect(
-				typeof(SingletonCommunicator), 
-				SingletonCommunicatorUrl  );
+			SingletonCommunicator singletonCommuToTestExist = m_communicator;
 			
 			if (singletonCommuToTestExist.Control == null)
 			{
