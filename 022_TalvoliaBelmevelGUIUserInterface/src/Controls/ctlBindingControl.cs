@@ -40,6 +40,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
 			// BindingTypeChanged twice.
 			rbNone.CheckedChanged += new EventHandler( OnBindingTypeChanged );
 			rbStapling.CheckedChanged += new EventHandler( OnBindingTypeChanged );
+			rbBinding.CheckedChanged += new EventHandler( OnBindingTypeChanged );
 			// The combo's change is wired twice, here and below: this handler refreshes the
 			// description and raises BindingTypeChanged before BindingTypeSelected checks
 			// rbBinding, which then raises it again through rbBinding's CheckedChanged.
