@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Talvolia.Belmevel.BO.Classes;
 using Talvolia.Belmevel.BO.Interfaces;
 using Talvolia.Belmevel.GUI.UserInterface;
+using Talvolia.Belmevel.GUI.UserInterface.Controls;
 using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 using Xunit;
 
@@ -107,6 +108,22 @@ namespace Talvolia.Belmevel.Tests
 			Assert.Contains("500 Elm St", page.Substring(page.IndexOf("Payment:")));
 			Click(controller.OrderFlowThankYouState.Form, "btnClose");
 			Assert.Null(controller.OrderFlowThankYouState.Form);
+		}
+
+		[Fact]
+		public void APickupTimeChosenBeforeIsShownWhenTheDeliveryScreenOpensAgain()
+		{
+			GUIConnection.Instance.NetworkConnected = true;
+			NewPrintJob(1);
+			// An hour away from the next whole hour, which the screen offers first.
+			DateTime chosen = DateTime.Today.AddDays(2).AddHours(DateTime.Now.Hour < 12 ? 20 : 8);
+			OrderManager.Instance.Shipment.PickupDeliveryMethod.PickupDateAndTime = chosen;
+
+			controller.ActivateState(controller.OrderFlowDeliveryState);
+			Form delivery = controller.OrderFlowDeliveryState.Form;
+
+			Assert.Equal(chosen, Field<ctlPickUpPanel>(delivery, "ctlPickupPanel").FilterPickupDate);
+			Answered(DialogResult.Yes, () => Click(delivery, "btnCancel"));
 		}
 
 		[Fact]

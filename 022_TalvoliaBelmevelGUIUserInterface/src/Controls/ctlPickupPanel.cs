@@ -112,6 +112,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
 			GUIConfig.CommercialConfigurationController.Instance.Initialize(this.cbPickupName, MRUConfig);
 
 			//Initialize time and values to next available pickup time.
+			DateTime storedPickupDate = this.FilterPickupDate;
 			Belmevel.Common.HourItem minHourItem;
 
 			// Rounds the current time up to the next whole hour to preselect the hour list. For
@@ -147,6 +148,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface.Controls
 			int index = this.cbRequestedTime.Items.IndexOf(minHourItem);
 			if (index >= 0)
 				this.cbRequestedTime.SelectedItem = this.cbRequestedTime.Items[index];
+			this.FilterPickupDate = storedPickupDate;
 
 
 			//cbRequestedTime Event hook defined here rather then in designer.  It would take to much time to convert all
