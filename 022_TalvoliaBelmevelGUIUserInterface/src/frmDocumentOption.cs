@@ -118,6 +118,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface
         private System.Windows.Forms.Label lblFrontCoverDescription;
         private System.Windows.Forms.Label lblBackCoverDescription;
         private bool _bindingSelected;
+        private IContent _subscribedContent;
+        private IDocument _subscribedDocument;
 
         #endregion
         #region Constructors and Destructors
@@ -177,6 +179,18 @@ namespace Talvolia.Belmevel.GUI.UserInterface
         {
             if (disposing)
             {
+                GUIConnection.Instance.NetworkConnectedChanged -= new System.EventHandler(this.OnNetConnStatusChanged);
+                Microsoft.Win32.SystemEvents.DisplaySettingsChanged -= new EventHandler(this.SystemEvents_DisplaySettingsChanged);
+                if (_subscribedContent != null)
+                {
+                    _subscribedContent.PreviewThumbNailImageChanged -= new EventHandler(Content_PreviewThumbNailImageChanged);
+                    _subscribedContent = null;
+                }
+                if (_subscribedDocument != null)
+                {
+                    _subscribedDocument.DocumentBinding.PreviewThumbNailImageChanged -= new EventHandler(DocumentBinding_PreviewThumbNailImageChanged);
+                    _subscribedDocument = null;
+                }
                 if (components != null)
                 {
                     components.Dispose();
@@ -1249,6 +1263,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface
             
             content.PreviewThumbNailImageChanged += new EventHandler(Content_PreviewThumbNailImageChanged);
             document.DocumentBinding.PreviewThumbNailImageChanged += new EventHandler(DocumentBinding_PreviewThumbNailImageChanged);
+            _subscribedContent = content;
+            _subscribedDocument = document;
             GUIConnection.Instance.NetworkConnectedChanged += new System.EventHandler(this.OnNetConnStatusChanged);
             Microsoft.Win32.SystemEvents.DisplaySettingsChanged += new EventHandler(this.SystemEvents_DisplaySettingsChanged);
             ResourceManager rm = new ResourceManager(typeof(frmDocumentOption));
@@ -1442,7 +1458,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface
                 else if (frontCoverType.CoverTypeID == CoverTypeEnum.StandardCover)
                 {
                     ICoverColorType frontCoverColor = this.cbFrontCoverColor.SelectedItem as ICoverColorType;
-                    if (frontCoverColor.CoverColorID == 16777215)
+                    if (frontCoverColor == null)
+                    {
+                        this.lblFrontCoverDescription.Text = "";
+                    }
+                    else if (frontCoverColor.CoverColorID == 16777215)
                     {
                         this.lblFrontCoverDescription.Text = "Transparent protection.  Shows the first page of the project.";
                     }
@@ -1486,7 +1506,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface
                 else if (backCoverType.CoverTypeID == CoverTypeEnum.StandardCover)
                 {
                     ICoverColorType backCoverColor = this.cbBackCoverColor.SelectedItem as ICoverColorType;
-                    if (backCoverColor.CoverColorID == 16777215)
+                    if (backCoverColor == null)
+                    {
+                        this.lblBackCoverDescription.Text = "";
+                    }
+                    else if (backCoverColor.CoverColorID == 16777215)
                     {
                         this.lblBackCoverDescription.Text = "Transparent protection.  Shows the first page of the project.";
                     }
@@ -1688,18 +1712,21 @@ namespace Talvolia.Belmevel.GUI.UserInterface
             }
 
             IShipment orderShipment = OrderManager.Instance.Shipment;
-            // A shipment without a shipping type is set to Ship before pricing. The recipient is
-            // then replaced with the fixed contact below.
+            // A shipment without a shipping type is set to Ship before pricing. A missing
+            // recipient is then filled with the fixed contact below.
             if (orderShipment.ShippingType == ShippingType.None)
             {
                 orderShipment.ShippingType = ShippingType.Ship;
             }
-            Contact recip = new Contact();
-            recip.FirstName = "a";
-            recip.LastName = "a";
-            recip.Address.Email = "a@a.com";
-            recip.Address.Phone = "5555505555";
-            orderShipment.Recipient = recip;
+            if (orderShipment.Recipient == null)
+            {
+                Contact recip = new Contact();
+                recip.FirstName = "a";
+                recip.LastName = "a";
+                recip.Address.Email = "a@a.com";
+                recip.Address.Phone = "5555505555";
+                orderShipment.Recipient = recip;
+            }
 
             Controller.Instance.ApplyTimeSynchronization(OrderManager.Instance.Order);
 
