@@ -113,6 +113,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		/// Object to price orders
 		/// </summary>
 		private Pricer		_pricer = new Pricer();
+
+		/// <summary>
+		/// The last option selection set passed to ReloadListOptions
+		/// </summary>
+		private IOptionSelectionSet _lastValidSettings;
 		#endregion Protected Members
 
 		#region Event Handlers
@@ -1388,6 +1393,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			// criteria as its baseline.
 			tmpObj.CopyFrom( filterCriteria );
 			tmpObj.AcceptChanges();
+			_lastValidSettings = tmpObj.Copy() as IOptionSelectionSet;
 
 			// Many types
 			this.ReloadComboBox( PaperTypeComboBox, _optionsEngine.PaperTypeOptions );
@@ -1490,10 +1496,9 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		/// </summary>
 		protected virtual void OnOptionsInvalid()
 		{
-			// The engine's filter settings still hold the last set that passed validation, because
-			// ReloadListOptions is the step that updates them and it is skipped for an invalid
-			// set.
-			IOptionSelectionSet optionSettings = _optionsEngine.FilterSettings;
+			// The copy saved by ReloadListOptions holds the last set that passed validation,
+			// because that step is skipped for an invalid set.
+			IOptionSelectionSet optionSettings = ( _lastValidSettings != null ) ? _lastValidSettings : _optionsEngine.FilterSettings;
 			this.FillOptionSettings( optionSettings );
 			string title	= MessagesText.GetText("INVALID_OPTIONS_DLG_TITLE");
 			string message	= MessagesText.GetText("INVALID_OPTIONS_CAPTION");
