@@ -51,7 +51,7 @@ namespace Talvolia.Belmevel.Serialization {
 		#region string _serializedData;
 		/// <summary>
 		/// Cached ToString output is left out of binary serialization, so a copy rebuilds the text
-		/// on first use. It is never reset, so it is computed only once for each instance.
+		/// on first use. It is cleared only when a property setter changes the state.
 		/// </summary>
 		[NonSerialized] 
 		private string _serializedData = null;
@@ -135,6 +135,10 @@ namespace Talvolia.Belmevel.Serialization {
 			get {
 				return _dataColumnValues;
 			}
+			set {
+				this._dataColumnValues = value;
+				this._serializedData = null;
+			}
 		}
 		#endregion
 
@@ -167,6 +171,10 @@ namespace Talvolia.Belmevel.Serialization {
 					return string.Empty;
 				else
 					return this._dataTableName;
+			}
+			set {
+				this._dataTableName = value;
+				this._serializedData = null;
 			}
 		}
 		#endregion
