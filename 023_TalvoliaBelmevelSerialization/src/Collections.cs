@@ -142,10 +142,15 @@ namespace Talvolia.Belmevel.Serialization {
 				// as the basis of a new Key..
 				//
 				if (Key == null && NewItem != null) {
-					// With no key, the item's hash code becomes the key. Two distinct items with
-					// equal hash codes then collide and go through the duplicate-key path below. A
+					// With no key, the item's hash code becomes the key. If another item already
+					// holds that key, the next free value is used instead. A
 					// null item with a null key is passed on as a null key.
-					Key = NewItem.GetHashCode();
+					int lintKey = NewItem.GetHashCode();
+					while (((IDictionary)TargetCollection).Contains(lintKey)
+						&& !Object.ReferenceEquals(((IDictionary)TargetCollection)[lintKey], NewItem)) {
+						lintKey++;
+					}
+					Key = lintKey;
 				}
 				// Only ArgumentException is handled. This covers a duplicate key, and also a
 				// rejected null key. In the null-key case Contains finds nothing, so the exception
