@@ -20,12 +20,14 @@ namespace Talvolia.Belmevel.Serialization.Exceptions {
 		}
 
 		/// <summary>
-		/// The message goes only to the base class and mstrMessage stays null. The Message override
-		/// below therefore returns the default text, not strMessage, although InnerException is
+		/// The message goes to the base class and to mstrMessage, so the Message override
+		/// below returns strMessage when it is set, and InnerException is
 		/// still kept.
 		/// </summary>
 		public InvalidSerialStateExcep(string strMessage, Exception innerExcep)
-			: base(strMessage, innerExcep) { }
+			: base(strMessage, innerExcep) {
+			this.mstrMessage = strMessage;
+		}
 
 		#endregion
 
