@@ -93,7 +93,7 @@ namespace Talvolia.Belmevel.Serialization {
 
 		public override bool Equals(object obj)
 		{
-			return (obj != null) && (obj.GetType() == this.GetType()) && (obj.GetHashCode() == this.GetHashCode());
+			return (obj != null) && (obj.GetType() == this.GetType()) && (obj.ToString() == this.ToString());
 		}
 	}
 }
