@@ -398,9 +398,17 @@ namespace Talvolia.Belmevel.Serialization
 		/// <returns>The type instance which was found or NULL.</returns>
 		internal static Type LocateType(string TypeFullName)
 		{
+			//Drop any assembly qualification, which the per-assembly lookup does not accept.
+			string strTypeName = TypeFullName;
+			int intAsmSep = TypeFullName.IndexOf(',', TypeFullName.LastIndexOf(']') + 1);
+			if(intAsmSep >= 0)
+			{
+				strTypeName = TypeFullName.Substring(0, intAsmSep).Trim();
+			}
+
 			foreach(Assembly asmBase in AppDomain.CurrentDomain.GetAssemblies())
 			{
-				Type objRetType = asmBase.GetType(TypeFullName,false);
+				Type objRetType = asmBase.GetType(strTypeName,false);
 				if(objRetType != null)
 				{
 					return objRetType;
