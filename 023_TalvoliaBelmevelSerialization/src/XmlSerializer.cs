@@ -285,14 +285,20 @@ namespace Talvolia.Belmevel.Serialization
 					// The key is set on the shared relation info just before each value is
 					// serialized, so the order of these two lines matters.
 					udtParentRelationInfo.HashTableKey = strhtKey;
-					Serialize(objValue, serialObjectSet, udtParentRelationInfo);
+					if (objValue != null)
+					{
+						Serialize(objValue, serialObjectSet, udtParentRelationInfo);
+					}
 				}
 			}
 			else
 			{
 				foreach (object objElement in (IEnumerable)SourceCollection)
 				{
-					Serialize(objElement, serialObjectSet, udtParentRelationInfo);
+					if (objElement != null)
+					{
+						Serialize(objElement, serialObjectSet, udtParentRelationInfo);
+					}
 				}
 			}
 		}
