@@ -43,6 +43,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 				httpRequest.UserAgent="BRARANO client";
 				httpRequest.Headers.Set("Accept-Language", "en-us");
 				httpRequest.Headers.Set("Accept-Encoding", "gzip, deflate");
+				httpRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 				httpRequest.Accept="image/gif, image/x-xbitmap, image / jpeg, image / pjpeg, application / vnd.ms - excel, application / msword, application / vnd.ms - powerpoint, application / pdf, application / x - comet,*/ * ";
 				httpRequest.Headers.Set("CACHE-CONTROL", "no-cache");
 				httpRequest.KeepAlive=true;
@@ -90,7 +91,7 @@ namespace Talvolia.Belmevel.ServiceAgents
 				// The caller's stream is closed here, so it cannot be reused after this call.
 				fileStream.Close();
 
-				postHeaderBytes = encoding.GetBytes(ConfigurationSettings.FileUploadContentBoundary + "\r\n" + 
+				postHeaderBytes = encoding.GetBytes("\r\n" + ConfigurationSettings.FileUploadContentBoundary + "\r\n" + 
 					"Content-Disposition: form-data; name=\"systemId\"" + "\r\n\r\n" +
 					"2" + "\r\n"); // "2" CAS
 
@@ -103,10 +104,16 @@ namespace Talvolia.Belmevel.ServiceAgents
 				request.Close();
 				IAsyncResult ar = null;
 				ar = httpRequest.BeginGetResponse(null, null);
+				DateTime responseDeadline = DateTime.Now.AddMilliseconds(httpRequest.Timeout);
 				// Busy-waits while pumping window messages; this keeps the UI responsive but uses
 				// a full CPU core until the response arrives.
 				while (!ar.IsCompleted)
 				{
+					if (DateTime.Now > responseDeadline)
+					{
+						httpRequest.Abort();
+						break;
+					}
 					Application.DoEvents();
 				}
 							

@@ -320,7 +320,7 @@ namespace Talvolia.Belmevel.ServiceStandIn
 		/// <summary>
 		/// Keeps the file part of a multipart POST and answers with the id it is kept under. The
 		/// parts are split on the boundary as the client writes it, with or without the leading
-		/// dashes.
+		/// dashes; a boundary ends a part only after a line break, which belongs to the boundary.
 		/// </summary>
 		private string Upload(HttpListenerRequest request)
 		{
@@ -345,10 +345,11 @@ namespace Talvolia.Belmevel.ServiceStandIn
 				string headers = part.Substring(0, headerEnd);
 				int nameStart = headers.IndexOf("filename=\"") + "filename=\"".Length;
 				string content = part.Substring(headerEnd + 4);
-				if (content.EndsWith("\r\n--"))
-					content = content.Substring(0, content.Length - 4);
-				else if (content.EndsWith("--"))
+				if (content.EndsWith("--"))
 					content = content.Substring(0, content.Length - 2);
+				if (!content.EndsWith("\r\n"))
+					continue;
+				content = content.Substring(0, content.Length - 2);
 
 				string id = Guid.NewGuid().ToString("N");
 				lock (uploads)
