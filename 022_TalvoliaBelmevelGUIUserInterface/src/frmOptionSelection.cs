@@ -21,8 +21,8 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 	{
 		
 		/// <summary>
-		/// The private constructor subscribes to a singleton's network event, and nothing shown
-		/// here unsubscribes it.
+		/// The private constructor subscribes to a singleton's network event, and Dispose
+		/// unsubscribes it.
 		/// </summary>
 		private frmOptionSelection()
 		{
@@ -62,6 +62,15 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 
 			// Price Order Once at start, once a specific action happens
 			_pricer.PriceComplete += new PricerAsyncCompleteEventHandler( OnPriceOrderComplete );
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				GUIConnection.SharedInstance.NetworkConnectedChanged -= new EventHandler( OnNetConnStatusChanged );
+			}
+			base.Dispose( disposing );
 		}
 		#region Private Members
 		/// <summary>
