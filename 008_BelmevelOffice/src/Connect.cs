@@ -597,12 +597,17 @@ namespace Belmevel.Office
 
 			// Print The Document //
 
-			doc.GetType().InvokeMember("PrintOut",
-				BindingFlags.InvokeMethod, null, doc, null);
-
-			// Reset User Printer
-			doc.GetType().InvokeMember("ActivePrinter",
-				BindingFlags.SetProperty, null, doc, new object [] {printer });
+			try
+			{
+				doc.GetType().InvokeMember("PrintOut",
+					BindingFlags.InvokeMethod, null, doc, null);
+			}
+			finally
+			{
+				// Reset User Printer, even if PrintOut throws
+				doc.GetType().InvokeMember("ActivePrinter",
+					BindingFlags.SetProperty, null, doc, new object [] {printer });
+			}
 		}
 
 		//**************************************************************

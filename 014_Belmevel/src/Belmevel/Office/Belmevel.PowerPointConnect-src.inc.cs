@@ -76,17 +76,23 @@ namespace Belmevel.Office
 
 
 			// PrintOut with no arguments prints every slide with the current print options.
-			activePresentation.GetType().InvokeMember("PrintOut",
-												BindingFlags.InvokeMethod,
-												null,
-												activePresentation,
-												null);
-
-			printOptions.GetType().InvokeMember("ActivePrinter", 
-				BindingFlags.SetProperty, 
-				null, 
-				printOptions, 
-				new Object[] {currentPrintJobName});
+			try
+			{
+				activePresentation.GetType().InvokeMember("PrintOut",
+													BindingFlags.InvokeMethod,
+													null,
+													activePresentation,
+													null);
+			}
+			finally
+			{
+				// Runs even if PrintOut throws, so the presentation gets its own printer back.
+				printOptions.GetType().InvokeMember("ActivePrinter", 
+					BindingFlags.SetProperty, 
+					null, 
+					printOptions, 
+					new Object[] {currentPrintJobName});
+			}
 		}	//	end of DoPrintJob() method
 		
 		private void SaveWorkspace()

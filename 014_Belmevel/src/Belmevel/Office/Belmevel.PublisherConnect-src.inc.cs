@@ -66,17 +66,23 @@ namespace Belmevel.Office
 				null, 
 				activeDocument, 
 				new Object[] {integrationConfiguration.BelmevelPrinterDriverName});
-			activeDocument.GetType().InvokeMember("PrintOut",
-												BindingFlags.InvokeMethod,
-												null,
-												activeDocument,
-												null);
-			// Skipped if PrintOut throws, leaving the document on the print-shop printer.
-			activeDocument.GetType().InvokeMember("ActivePrinter", 
-				BindingFlags.SetProperty, 
-				null, 
-				activeDocument, 
-				new Object[] {currentPrintJobName});
+			try
+			{
+				activeDocument.GetType().InvokeMember("PrintOut",
+													BindingFlags.InvokeMethod,
+													null,
+													activeDocument,
+													null);
+			}
+			finally
+			{
+				// Runs even if PrintOut throws, so the document gets its own printer back.
+				activeDocument.GetType().InvokeMember("ActivePrinter", 
+					BindingFlags.SetProperty, 
+					null, 
+					activeDocument, 
+					new Object[] {currentPrintJobName});
+			}
 		}	//	end of DoPrintJob() method
 		
 		/// <summary>
