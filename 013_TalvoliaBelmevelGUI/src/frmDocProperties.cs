@@ -901,10 +901,10 @@ namespace Talvolia.Belmevel.GUI
 			// formats the price with the currency format and to determine whether
 			// or not it should show "TBD" instead of "$0.00".
             decimal value = (decimal)e.Value;
-            // Custom format sections run positive;negative;zero, so a negative amount prints as
-            // TBD and zero prints as $0.00. For example, 1234.5 gives $1,234.50 and -1 gives TBD.
+            // Custom format sections run positive;negative;zero, so zero prints as TBD and a
+            // negative amount without its sign. For example, 1234.5 gives $1,234.50.
             // The cast only unboxes a decimal; any other boxed type throws InvalidCastException.
-            e.Value = value.ToString("$#,###,##0.00;TBD;$#,###,##0.00");
+            e.Value = value.ToString("$#,###,##0.00;$#,###,##0.00;TBD");
 		}
 		#endregion other format methods
 
