@@ -5,7 +5,7 @@ namespace Talvolia.Belmevel.BO.Classes.OptionEngine {
     
     /// <summary>
     ///The typed tables and rows of OptionsEngineDS; the DataSet itself is in OptionsEngineDS.Designer.cs
-    ///and OptionsEngineDS.2.Designer.cs.
+    ///and OptionsEngineDS.InitClass.Designer.cs.
     ///</summary>
     public partial class OptionsEngineDS : global::System.Data.DataSet {
         
