@@ -1402,7 +1402,7 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			// criteria as its baseline.
 			tmpObj.CopyFrom( filterCriteria );
 			tmpObj.AcceptChanges();
-			_lastValidSettings = tmpObj.Copy() as IOptionSelectionSet;
+			_lastValidSettings = tmpObj.Copy();
 
 			// Many types
 			this.ReloadComboBox( PaperTypeComboBox, _optionsEngine.PaperTypeOptions );
