@@ -122,11 +122,6 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		/// Object to price orders
 		/// </summary>
 		private Pricer		_pricer = new Pricer();
-
-		/// <summary>
-		/// The last option selection set passed to ReloadListOptions
-		/// </summary>
-		private IOptionSelectionSet _lastValidSettings;
 		#endregion Protected Members
 
 		#region Event Handlers
@@ -1402,7 +1397,6 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 			// criteria as its baseline.
 			tmpObj.CopyFrom( filterCriteria );
 			tmpObj.AcceptChanges();
-			_lastValidSettings = tmpObj.Copy();
 
 			// Many types
 			this.ReloadComboBox( PaperTypeComboBox, _optionsEngine.PaperTypeOptions );
@@ -1505,9 +1499,11 @@ namespace Talvolia.Belmevel.GUI.UserInterface
 		/// </summary>
 		protected virtual void OnOptionsInvalid()
 		{
-			// The copy saved by ReloadListOptions holds the last set that passed validation,
-			// because that step is skipped for an invalid set.
-			IOptionSelectionSet optionSettings = ( _lastValidSettings != null ) ? _lastValidSettings : _optionsEngine.FilterSettings;
+			// The option handlers have already written the invalid choice into the engine's filter
+			// settings, so they are rolled back to the set ReloadListOptions last accepted, the last
+			// one that passed validation.
+			IOptionSelectionSet optionSettings = _optionsEngine.FilterSettings;
+			optionSettings.RejectChanges();
 			this.FillOptionSettings( optionSettings );
 			string title	= MessagesText.GetText("INVALID_OPTIONS_DLG_TITLE");
 			string message	= MessagesText.GetText("INVALID_OPTIONS_CAPTION");
