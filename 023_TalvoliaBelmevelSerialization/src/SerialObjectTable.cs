@@ -507,17 +507,7 @@ namespace Talvolia.Belmevel.Serialization
 		{
 			// Assemblies are tried in the order the app domain lists them, so if two loaded
 			// assemblies define the same full name the first one wins.
-			foreach(Assembly asmBase in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type objRetType = asmBase.GetType(TypeFullName,false);
-				if(objRetType != null)
-				{
-					return objRetType;
-				}
-			}
-
-			//Nothing was found..
-			return null;
+			return TypeSchemaSet.LocateType(TypeFullName);
 		}
 
 		#endregion
