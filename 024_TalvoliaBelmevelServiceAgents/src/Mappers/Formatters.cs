@@ -16,10 +16,10 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 			double doubleVal = 0;
 			string valueToConvert;
 
-			valueToConvert = longVal.ToString();
+			// The digits are placed without the sign, which is applied to the result, so -5 gives
+			// -.0005.
+			valueToConvert = Math.Abs(longVal).ToString();
 
-			// A negative value of three or fewer digits, such as -5, becomes ".0-5" and fails to
-			// parse.
 			if(valueToConvert.Length >= 4)
 			{
 				// insert decimal point
@@ -37,7 +37,7 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 				valueToConvert = "." + valueToConvert;
 			}
 
-			doubleVal = Convert.ToDouble(valueToConvert);
+			doubleVal = Math.Sign(longVal) * Convert.ToDouble(valueToConvert);
 
 			return doubleVal;
 		}
@@ -86,7 +86,7 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 			
 			string valueToConvert;
 
-			valueToConvert = longVal.ToString();
+			valueToConvert = Math.Abs(longVal).ToString();
 
 			if(valueToConvert.Length >= 4)
 			{
@@ -105,7 +105,7 @@ namespace Talvolia.Belmevel.ServiceAgents.Mappers
 				valueToConvert = "." + valueToConvert;
 			}
 			
-			returnDecimalVal = Convert.ToDecimal(valueToConvert);
+			returnDecimalVal = Math.Sign(longVal) * Convert.ToDecimal(valueToConvert);
 
 			return returnDecimalVal;
 		}
