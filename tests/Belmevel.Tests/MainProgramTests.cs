@@ -115,8 +115,9 @@ namespace Talvolia.Belmevel.Tests
 		{
 			GUIConnection.Instance.NetworkConnected = true;
 			NewPrintJob(1);
-			// An hour away from the next whole hour, which the screen offers first.
-			DateTime chosen = DateTime.Today.AddDays(2).AddHours(DateTime.Now.Hour < 12 ? 20 : 8);
+			// An hour away from the next whole hour, which the screen offers first, and within the
+			// test settings' pickup hours (from 9).
+			DateTime chosen = DateTime.Today.AddDays(2).AddHours(DateTime.Now.Hour < 12 ? 20 : 10);
 			OrderManager.Instance.Shipment.PickupDeliveryMethod.PickupDateAndTime = chosen;
 
 			controller.ActivateState(controller.OrderFlowDeliveryState);
