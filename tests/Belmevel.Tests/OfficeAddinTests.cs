@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Belmevel.Office;
 using Extensibility;
 using Microsoft.Office.Core;
@@ -37,6 +38,43 @@ namespace Belmevel.Tests
 			addIn.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
 			Assert.DoesNotContain(Caption, Captions(app.CommandBars["Standard"].Controls));
 			Assert.DoesNotContain(Caption, Captions(app.FileMenu.Controls));
+		}
+
+		[Fact]
+		public void OutlookAddInClicksOnlyTheFirstPrintControlAndLeavesTheUsersOwnButtonsWhenUnloaded()
+		{
+			Outlook app = new Outlook();
+			app.CommandBars["Standard"].Controls.Add(MsoControlType.msoControlButton, Missing.Value, Missing.Value, Missing.Value, Missing.Value).Caption = "My Macro";
+			IDTExtensibility2 addIn = new OutlookConnect();
+			Array custom = new object[0];
+
+			addIn.OnConnection(app, ext_ConnectMode.ext_cm_AfterStartup, addIn, ref custom);
+			app.CommandBars["Standard"].Controls[Caption].Execute();
+			Assert.Equal(new[] { "&Print" }, app.Clicked.ToArray());
+
+			addIn.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+			Assert.Equal(new[] { "&Print", "Print Pre&view", "My Macro" }, app.CommandBars["Standard"].Controls.Cast<CommandBarControl>().Select(c => c.Caption).ToArray());
+			Assert.DoesNotContain(Caption, Captions(((CommandBarPopup)app.CommandBars["Menu Bar"].Controls["&File"]).Controls));
+		}
+
+		public class Outlook
+		{
+			public readonly System.Collections.Generic.List<string> Clicked = new System.Collections.Generic.List<string>();
+			public CommandBars CommandBars { get; private set; }
+			public Outlook ActiveExplorer { get { return this; } }
+
+			public Outlook()
+			{
+				this.CommandBars = new CommandBars(new CommandBar("Standard", this.Button("&Print"), this.Button("Print Pre&view")),
+					new CommandBar("Menu Bar", new CommandBarPopup("&File", new CommandBarButton("&Print..."))));
+			}
+
+			CommandBarButton Button(string caption)
+			{
+				CommandBarButton button = new CommandBarButton(caption);
+				button.Click += delegate(CommandBarButton ctrl, ref bool cancel) { this.Clicked.Add(caption); };
+				return button;
+			}
 		}
 
 		static string[] Captions(CommandBarControls controls)

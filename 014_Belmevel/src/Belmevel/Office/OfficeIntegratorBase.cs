@@ -149,17 +149,15 @@ namespace Belmevel.Office
         }
 
         /// <summary>
-        /// Resets the toolbar, which removes the added items.
+        /// Deletes the toolbar control with the given caption, leaving the user's other controls.
         /// </summary>
         protected virtual void RemoveToolBarItem(Microsoft.Office.Core.CommandBar commandBar, string caption)
         {
             System.Diagnostics.Trace.WriteLine("OfficeIntegratorBase.RemoveToolBarItem");
 
-            // Reset restores the whole bar to its default state; every customisation is removed,
-            // not only the item named by caption, which is ignored.
             try
             {
-                commandBar.Reset();
+                commandBar.Controls[caption].Delete(Missing.Value);
             }
             catch (Exception ex) {
                 System.Diagnostics.Trace.WriteLine("Exception in OfficeIntegratorBase.RemoveToolBarItem " + ex.ToString());
@@ -167,7 +165,7 @@ namespace Belmevel.Office
         }
 
         /// <summary>
-        /// Resets the menu bar, which removes the added items.
+        /// Deletes the item with the given caption from the menu bar's File menu.
         /// </summary>
         protected virtual void RemoveMenuBarItem(Microsoft.Office.Core.CommandBar commandBar, string caption)
         {
@@ -175,7 +173,7 @@ namespace Belmevel.Office
 
             try
             {
-                commandBar.Reset();
+                ((CommandBarPopup)commandBar.Controls[GetFileMenuName()]).Controls[caption].Delete(Missing.Value);
             }
             catch (Exception ex) {
                 System.Diagnostics.Trace.WriteLine("Exception in OfficeIntegratorBase.RemoveMenuBarItem " + ex.ToString());
@@ -303,7 +301,7 @@ namespace Belmevel.Office
         }
 
         /// <summary>
-        /// Every control whose caption starts with "Print" is executed, not only the first one.
+        /// Executes the first control whose caption starts with "Print".
         /// </summary>
         protected void ClickToolbarPrintButton()
         {
@@ -325,6 +323,8 @@ namespace Belmevel.Office
                         "PRINT" == caption.Substring(0, 5).ToUpper())
                     {
                         button.Execute();
+                        Marshal.ReleaseComObject(button);
+                        break;
                     }
                     Marshal.ReleaseComObject(button);
                 }
@@ -647,12 +647,19 @@ namespace Belmevel.Office
         {
             IntegrationConfiguration _customConfig = new IntegrationConfiguration();
             string _belmevelPrinterDriver = _customConfig.BelmevelPrinterDriverName;
-            // The previous printer name is read here but not restored after printing.
+            // The previous printer is put back after printing, even when the print fails.
             string _currentPrinterName =
                 (string)applicationObject.GetType().InvokeMember("ActivePrinter", BindingFlags.GetProperty, null, applicationObject, new object[] {});
             applicationObject.GetType().InvokeMember("ActivePrinter", BindingFlags.SetProperty, null, applicationObject, new object[] { _belmevelPrinterDriver });
-            object _activeDoc = applicationObject.GetType().InvokeMember("ActiveDocument", BindingFlags.GetProperty, null, applicationObject, new object[] {});
-            _activeDoc.GetType().InvokeMember("PrintOut", BindingFlags.InvokeMethod, null, _activeDoc, new object[] { });
+            try
+            {
+                object _activeDoc = applicationObject.GetType().InvokeMember("ActiveDocument", BindingFlags.GetProperty, null, applicationObject, new object[] {});
+                _activeDoc.GetType().InvokeMember("PrintOut", BindingFlags.InvokeMethod, null, _activeDoc, new object[] { });
+            }
+            finally
+            {
+                applicationObject.GetType().InvokeMember("ActivePrinter", BindingFlags.SetProperty, null, applicationObject, new object[] { _currentPrinterName });
+            }
 
         }
 
