@@ -479,10 +479,12 @@ namespace Talvolia.Belmevel.BO.Classes
         
 		private IBindingOption GetCurrentBindingOption()
 		{
+			// With no content there is no option, as when none matches. Colour and print options
+			// come from the first content only.
+			if (this.Content.Count == 0)
+				return null;
 			IBindingQuery bindingQuery = OptionsEngine.Instance.NewBindingQuery();
 			IBindingSelection bindingSelection = bindingQuery.BindingSelection;
-			// Throws when there is no content. Colour and print options come from the first
-			// content only.
 			IContent content = ((IContent)((IList)this.Content)[0]);
 
 			bindingSelection.BindingType = this.DocumentBinding.BindingType;

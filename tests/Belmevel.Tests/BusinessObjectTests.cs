@@ -67,6 +67,8 @@ namespace Talvolia.Belmevel.Tests
 
 			// Colour, single-sided on standard white letter paper costs 0.59 a sheet; no binding.
 			Assert.Equal(4.72m, shipment.EstimatedPrintPrice.EstimatedPrintingCost);
+			// A document not yet given its content has no binding option and nothing to price.
+			Assert.Empty(new Document().GetSkuGroup());
 		}
 
 		[Fact]
