@@ -709,6 +709,11 @@ using Talvolia.Belmevel.GUI.UserInterface.OrderFlow;
 	
 		private void PlaceOrder()
 		{
+			// Recreated because a closed dialog may already be disposed.
+			if (placeStatusDialog == null || placeStatusDialog.IsDisposed)
+			{
+				placeStatusDialog = new dlgStatus();
+			}
 			Placer placer = new Placer();
 			// Subscribed before PlaceOrder starts so no status change is missed.
 			placer.UploadStatusChanged += new Talvolia.Belmevel.BO.Classes.UploadStatusEventHandler(placer_UploadStatusChanged);
