@@ -14,6 +14,9 @@ namespace Talvolia.Belmevel.Serialization
 		/// <summary>The encapsulated ADO.NET data set.</summary>
 		private CustomSerialDS mdstState;
 
+		/// <summary>Gives each object serialized into this set its own ID, by reference.</summary>
+		internal readonly System.Runtime.Serialization.ObjectIDGenerator ObjectIDs = new System.Runtime.Serialization.ObjectIDGenerator();
+
 		/// <summary>A private static schema set used to prematch a typical external schema.</summary>
 		static private CustomSerialDS sdstTemplate = new CustomSerialDS();
 

@@ -84,10 +84,10 @@ namespace Talvolia.Belmevel.Serialization
 
 			SerialObjectRow SerialObject = new SerialObjectRow(dr);
 			
-			// The hash code is the row's object ID, so two distinct objects with equal hash codes
-			// share one row and the second is skipped, while one object reached twice is written
-			// only once.
-			int intHashCode = sourceObject.GetHashCode();
+			// Each distinct object gets its own ID in the set, even when hash codes are equal, while
+			// one object reached twice keeps its ID and is written only once.
+			bool blnFirstSeen;
+			int intHashCode = (int)serialObjectSet.ObjectIDs.GetId(sourceObject, out blnFirstSeen);
 			
 			SerialObject.SerialObjectID = intHashCode;
 			

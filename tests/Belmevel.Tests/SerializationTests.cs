@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using Talvolia.Belmevel.Serialization;
 using Talvolia.Belmevel.Serialization.Exceptions;
 using Xunit;
@@ -49,6 +50,27 @@ namespace Talvolia.Belmevel.Tests
 			Assert.Equal(new[] { "Body", "Tabs" }, new[] { ((Part)copy.Parts[0]).Name, ((Part)copy.Parts[1]).Name });
 			Assert.Equal(120, ((Part)copy.Parts[0]).Quantity);
 			Assert.Null(copy.NotStored);
+		}
+
+		// Hashed by its name alone, as a type may hash over a subset of its fields.
+		[XmlSerializable]
+		public class Sheet
+		{
+			[XmlSerializable] public string Name;
+			[XmlSerializable] public int Quantity;
+			public override int GetHashCode() { return Name.GetHashCode(); }
+		}
+
+		[Fact]
+		public void DistinctObjectsWithEqualHashCodesAreEachWritten()
+		{
+			Job job = new Job();
+			job.Parts.Add(new Sheet { Name = "Body", Quantity = 120 });
+			job.Parts.Add(new Sheet { Name = "Body", Quantity = 4 });
+
+			Job copy = (Job)new XmlSerializer().Deserialize(new XmlSerializer().Serialize(job).ToString())[0];
+
+			Assert.Equal(new[] { 120, 4 }, copy.Parts.Cast<Sheet>().Select(sheet => sheet.Quantity).ToArray());
 		}
 
 		public class Unmarked
