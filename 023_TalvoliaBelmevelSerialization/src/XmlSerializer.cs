@@ -87,9 +87,9 @@ namespace Talvolia.Belmevel.Serialization
 			// Each distinct object gets its own ID in the set, even when hash codes are equal, while
 			// one object reached twice keeps its ID and is written only once.
 			bool blnFirstSeen;
-			int intHashCode = (int)serialObjectSet.ObjectIDs.GetId(sourceObject, out blnFirstSeen);
+			int intObjectID = (int)serialObjectSet.ObjectIDs.GetId(sourceObject, out blnFirstSeen);
 			
-			SerialObject.SerialObjectID = intHashCode;
+			SerialObject.SerialObjectID = intObjectID;
 			
 			// A row is built only the first time an object is seen, but the link to the current
 			// parent below is still recorded, so shared children and cycles end up as one row with
@@ -173,7 +173,7 @@ namespace Talvolia.Belmevel.Serialization
 
 								ParentRelationInfo udtParentRelation =
 									ParentRelationInfo.Create
-													(objRelation.RelationID, intHashCode);
+													(objRelation.RelationID, intObjectID);
 
 								object objRefObj;
 
@@ -215,7 +215,7 @@ namespace Talvolia.Belmevel.Serialization
 
 								ParentRelationInfo udtParentRelation2 =
 									ParentRelationInfo.Create
-										(objRelation2.RelationID, intHashCode);
+										(objRelation2.RelationID, intObjectID);
 
 								ICollection SourceCollection;
 
